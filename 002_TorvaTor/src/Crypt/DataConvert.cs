@@ -1,0 +1,5 @@
+using Google.Protobuf;
+using TorvaTor.Util;
+namespace TorvaTor.Crypt
+{
+}

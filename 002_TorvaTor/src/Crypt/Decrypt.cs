@@ -1,0 +1,9 @@
+using System.Security.Cryptography;
+
+using LitJson;
+using Google.Protobuf;
+using TorvaTor.Util;
+
+namespace TorvaTor.Crypt
+{
+}

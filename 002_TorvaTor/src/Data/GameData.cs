@@ -1,0 +1,4 @@
+using TorvaTor.Common;
+namespace TorvaTor.Data
+{
+}

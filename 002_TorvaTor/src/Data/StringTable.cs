@@ -1,0 +1,6 @@
+using TorvaTor.Common;
+
+
+namespace TorvaTor.Data
+{
+}

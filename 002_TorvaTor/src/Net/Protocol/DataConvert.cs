@@ -1,0 +1,5 @@
+using Google.Protobuf;
+using TorvaTor.Common;
+namespace TorvaTor.Net.Protocol
+{
+}

@@ -1,0 +1,45 @@
+using MonoNet;
+using TorvaTor;
+using UnityEngine;
+
+namespace TorvaTor.Network
+{
+	public class TestNet
+	{
+		private static TestNet instance = new TestNet();
+
+		private MobileNetSocket connect;
+
+		public static TestNet Instance
+		{
+			get
+			{
+				return TestNet.instance;
+			}
+			set
+			{
+				TestNet.instance = value;
+			}
+		}
+
+		public void BindUDPServer(string ip, string port, string bindPort)
+		{
+			this.connect = new MobileNetSocket();
+			this.connect.UdpConnect(ip, port, bindPort);
+			this.RegistUdpInitEvent();
+		}
+
+		private void RegistUdpInitEvent()
+		{
+			// Subscribed after UdpConnect, so a datagram arriving before this line has no handler.
+			this.connect.OnUdpReceivedFinished += new MobileNetSocket.OnUdpReceivedFinishedDel(this.OnUdpReceivedFinished);
+		}
+
+		public void OnUdpReceivedFinished(byte[] buffer)
+		{
+			// Skips the 6-byte frame header; throws if the datagram is shorter than 6 bytes.
+			string @string = System.Text.Encoding.ASCII.GetString(buffer, 6, buffer.Length - 6);
+			UDebug.Log("finish udp receive");
+		}
+	}
+}

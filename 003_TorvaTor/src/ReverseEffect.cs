@@ -1,0 +1,23 @@
+using UnityEngine;
+
+/// <summary>
+/// Every override is empty, so this effect has no action of its own.
+/// </summary>
+public class ReverseEffect : UEffect 
+{
+
+    public override void Destroy()
+    {
+
+    }
+
+    public override void Play(GameObject target)
+    {
+
+    }
+
+    public override void End()
+    {
+        base.End();
+    }
+}
