@@ -88,7 +88,7 @@ public class GameController : UnitySingleton<GameController>
 
     private void Update()
     {
-        if (beginSynBallPos && GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BPT_ATTACK && !GameDefine.baseInfo.isAI)
+        if (beginSynBallPos && GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker && !GameDefine.baseInfo.isAI)
         {
             SendSynHoodlePos();
         }
@@ -259,22 +259,22 @@ public class GameController : UnitySingleton<GameController>
             PlayerBattleInfo self = null;
             string competitorAvatarUrl = string.Empty;
 
-            E_BATTLE_PLAYER_TYPE competitorPlayerType = E_BATTLE_PLAYER_TYPE.BPT_None;
+            E_BATTLE_PLAYER_TYPE competitorPlayerType = E_BATTLE_PLAYER_TYPE.BattlePlayerUnknow;
 
-            if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BPT_ATTACK)
+            if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
             {
                 competitorAvatarUrl = GetSpriteUrl(message.CompetePair.Defender.BaseInfo.Avatar);
 
-                if (message.CompetePair.Defender.BaseInfo.Gender == E_GENDER.GT_MALE)
+                if (message.CompetePair.Defender.BaseInfo.Gender == E_GENDER.GenderMale)
                 {
                     GameDefine.baseInfo.competitorAvatar = maleAvatar;
                 }
-                else if (message.CompetePair.Defender.BaseInfo.Gender == E_GENDER.GT_FEMALE)
+                else if (message.CompetePair.Defender.BaseInfo.Gender == E_GENDER.GenderFemale)
                 {
                     GameDefine.baseInfo.competitorAvatar = femaleAvatar;
                 }
 
-                competitorPlayerType = E_BATTLE_PLAYER_TYPE.BPT_DEFENSE;
+                competitorPlayerType = E_BATTLE_PLAYER_TYPE.BattlePlayerDefender;
                 message.CompetePair.AttackerMap.CurGridList.CopyTo(selfPropArray, 0);
                 message.CompetePair.DefenderMap.CurGridList.CopyTo(competitorPropArray, 0);
 
@@ -284,20 +284,20 @@ public class GameController : UnitySingleton<GameController>
                 competitor = message.CompetePair.Defender;
                 UDebug.Log("I'm Attacker");
             }
-            else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BPT_DEFENSE)
+            else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerDefender)
             {
                 competitorAvatarUrl = GetSpriteUrl(message.CompetePair.Attacker.BaseInfo.Avatar);
 
-                if (message.CompetePair.Attacker.BaseInfo.Gender == E_GENDER.GT_MALE)
+                if (message.CompetePair.Attacker.BaseInfo.Gender == E_GENDER.GenderMale)
                 {
                     GameDefine.baseInfo.competitorAvatar = maleAvatar;
                 }
-                else if (message.CompetePair.Attacker.BaseInfo.Gender == E_GENDER.GT_FEMALE)
+                else if (message.CompetePair.Attacker.BaseInfo.Gender == E_GENDER.GenderFemale)
                 {
                     GameDefine.baseInfo.competitorAvatar = femaleAvatar;
                 }
 
-                competitorPlayerType = E_BATTLE_PLAYER_TYPE.BPT_ATTACK;
+                competitorPlayerType = E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker;
                 message.CompetePair.DefenderMap.CurGridList.CopyTo(selfPropArray, 0);
                 message.CompetePair.AttackerMap.CurGridList.CopyTo(competitorPropArray, 0);
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using TorvaTor;
 using TorvaTor.UI;
 using UnityEngine.Sprites;
-using TorvaTor.Network.MsgHandler;
+using static TorvaTor.Network.MsgHandler;
 /// <summary>
 /// Tile on a battlefield; it can drop a freed prop, fly into the bag, or move into another tile's
 /// slot during refill.
@@ -111,7 +111,7 @@ public class GemController : MonoBehaviour
         // The bag holds at most 4 props; further contacts are ignored while it is full.
         if (RuntimeGameDefine.gainedPropList.Count>=4)return;
         if (!RuntimeGameDefine.isInBattle) return;
-        var panelBattle = UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelType.BattleMain] as PanelBattleMain;
+        var panelBattle = UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PANEL_BATTLE_MAIN] as PanelBattleMain;
         Singleton<UIBaseCtrl>.Instance.Open(panelBattle);
         panelBattle.OpenBottom();
         // A null slot means nowhere to put the prop, so the dropped tile is just removed.

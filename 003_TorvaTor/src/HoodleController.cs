@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using TorvaTor;
 using TorvaTor.UI;
 using UnityEngine;
-using TorvaTor.Network.MsgHandler;
+using static TorvaTor.Network.MsgHandler;
 using System.Linq;
 /// <summary>
 /// The ball: keeps a fixed speed, rebounds with angle limits, and reports each hit to the server.
@@ -73,11 +73,11 @@ public class HoodleController : MonoBehaviour
         // physics and collider turned off.
         if (!initForce)
         {
-            if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Bottom)
+            if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
             {
                 Begin();
             }
-            else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Top)
+            else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerDefender)
             {
                 RemoveCollider();
             }
@@ -160,14 +160,14 @@ public class HoodleController : MonoBehaviour
             var battlefieldCtrl = collision.transform.parent.GetComponent<BattlefieldController>();
             // The message names the opposite paddle to the battlefield's own type, while avatar
             // hits below go by the local side.
-            if (battlefieldCtrl.playerType == TorvaTor.E_BATTLE_PLAYER_TYPE.Bottom)
+            if (battlefieldCtrl.playerType == TorvaTor.E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
             {
 
-                MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTopPaddle);
+                MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeDefenderePaddle);
             }
-            else if (battlefieldCtrl.playerType == TorvaTor.E_BATTLE_PLAYER_TYPE.Top)
+            else if (battlefieldCtrl.playerType == TorvaTor.E_BATTLE_PLAYER_TYPE.BattlePlayerDefender)
             {
-                MsgSend.SendSynHitInfo(E_HIT_TYPE.HitBottomPaddle);
+                MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeAttackerPaddle);
             }
 
             if (battlefieldCtrl.playerType == GameDefine.baseInfo.selfType)
@@ -180,7 +180,7 @@ public class HoodleController : MonoBehaviour
             UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitPaddleOrWall);
             rb.velocity = RuntimeGameDefine.hoodleVelocity * GetNormalizedReboundDirection(collision);
 
-            MsgSend.SendSynHitInfo(E_HIT_TYPE.HitEdge);
+            MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeEdge);
 
         }
         else if (collision.gameObject.layer == LayerMask.NameToLayer("Gem"))
@@ -208,13 +208,13 @@ public class HoodleController : MonoBehaviour
             if (battlefieldCtrl.playerType == GameDefine.baseInfo.selfType)
             {
                 isHitMe = true;
-                if (GameDefine.baseInfo.selfType == TorvaTor.E_BATTLE_PLAYER_TYPE.Bottom)
+                if (GameDefine.baseInfo.selfType == TorvaTor.E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
                 {
-                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTopAvatar);
+                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeDefendereGem);
                 }
                 else
                 {
-                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitBottomAvater);
+                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeAttackerGem);
                 }
                 selfHitted = true;
 
@@ -222,13 +222,13 @@ public class HoodleController : MonoBehaviour
             else
             {
                 isHitMe = false;
-                if (GameDefine.baseInfo.selfType == TorvaTor.E_BATTLE_PLAYER_TYPE.Bottom)
+                if (GameDefine.baseInfo.selfType == TorvaTor.E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
                 {
-                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitBottomAvater);
+                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeAttackerGem);
                 }
                 else
                 {
-                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTopAvatar);
+                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeDefendereGem);
                 }
             }
 
@@ -261,24 +261,24 @@ public class HoodleController : MonoBehaviour
 
             if (battlefieldCtrl.playerType == GameDefine.baseInfo.selfType)
             {
-                if (GameDefine.baseInfo.selfType == TorvaTor.E_BATTLE_PLAYER_TYPE.Bottom)
+                if (GameDefine.baseInfo.selfType == TorvaTor.E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
                 {
-                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTopAvatar);
+                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeDefendereGem);
                 }
                 else
                 {
-                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitBottomAvater);
+                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeAttackerGem);
                 }
             }
             else
             {
-                if (GameDefine.baseInfo.selfType == TorvaTor.E_BATTLE_PLAYER_TYPE.Bottom)
+                if (GameDefine.baseInfo.selfType == TorvaTor.E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
                 {
-                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitBottomAvater);
+                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeAttackerGem);
                 }
                 else
                 {
-                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTopAvatar);
+                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeDefendereGem);
                 }
             }
         }
@@ -291,23 +291,23 @@ public class HoodleController : MonoBehaviour
             TorvaTor.UDebug.Log("dead:" + playerCtrl.playerType);
             if (playerCtrl.playerType == GameDefine.baseInfo.selfType)
             {
-                if (GameDefine.baseInfo.selfType == TorvaTor.E_BATTLE_PLAYER_TYPE.Bottom)
+                if (GameDefine.baseInfo.selfType == TorvaTor.E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
                 {
-                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitBottomDoom);
+                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeAttackerAvatar);
                 }
                 else
                 {
-                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTopDoom);
+                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeDefendereAvatar);
                 }              
             }
             else
             {
-                if (GameDefine.baseInfo.selfType == TorvaTor.E_BATTLE_PLAYER_TYPE.Bottom)
+                if (GameDefine.baseInfo.selfType == TorvaTor.E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
                 {
-                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTopDoom);
+                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeDefendereAvatar);
                 }else
                 {
-                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitBottomDoom);
+                    MsgSend.SendSynHitInfo(E_HIT_TYPE.HitTypeAttackerAvatar);
                 }
             }
 

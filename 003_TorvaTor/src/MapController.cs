@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using TorvaTor;
-using TorvaTor.Network.MsgHandler;
+using static TorvaTor.Network.MsgHandler;
 using UnityEngine;
 
 public class MapController : UnitySingleton<MapController>

@@ -18,7 +18,7 @@ public class MsgSend
         // avatarBytes is never read; only the nickname goes into the register message.
         C2S_Register register = new C2S_Register();
         register.NickName = name;
-        UNetwork.Instance.SendMsg<C2S_Register>((short)MsgID.REGISTER, register);
+        UNetwork.Instance.SendMsg<C2S_Register>((short)E_MSG_ID.MsgIdRegister, register);
         UDebug.Log("Send Register");
     }
     #region 注册2
@@ -28,7 +28,7 @@ public class MsgSend
     /// </summary>
     public static void SendRegister2(C2S_Register register)
     {
-        UNetwork.Instance.SendMsg<C2S_Register>((short)MsgID.REGISTER, register);
+        UNetwork.Instance.SendMsg<C2S_Register>((short)E_MSG_ID.MsgIdRegister, register);
         UDebug.Log("Send Register");
     }
     #endregion
@@ -37,7 +37,7 @@ public class MsgSend
     /// </summary>
     public static void SendLogout(C2S_Logout logout)
     {
-        UNetwork.Instance.SendMsg<C2S_Logout>((short)MsgID.LOGOUT, logout);
+        UNetwork.Instance.SendMsg<C2S_Logout>((short)E_MSG_ID.MsgIdLogout, logout);
         UDebug.Log("Send Logout");
     }
 
@@ -47,7 +47,7 @@ public class MsgSend
     /// </summary>
     public static void SendFedback(C2S_Fedback fedback)
     {
-        UNetwork.Instance.SendMsg<C2S_Fedback>((short)MsgID.FEDBACK, fedback);
+        UNetwork.Instance.SendMsg<C2S_Fedback>((short)E_MSG_ID.MsgIdPlayerFedback, fedback);
         UDebug.Log("Send Fedback");
     }
     /// <summary>
@@ -56,7 +56,7 @@ public class MsgSend
     /// <param name="rank"></param>
     public static void SendRankData(C2S_RankData rank)
     {
-        UNetwork.Instance.SendMsg<C2S_RankData>((short)MsgID.RANKDATA, rank);
+        UNetwork.Instance.SendMsg<C2S_RankData>((short)E_MSG_ID.MsgIdWorldRankData, rank);
     }
 
     /// <summary>
@@ -66,7 +66,7 @@ public class MsgSend
     {
         C2S_GetCaptcha getCaptCha = new C2S_GetCaptcha();
         getCaptCha.Phone = phone;
-        UNetwork.Instance.SendMsg<C2S_GetCaptcha>((short)MsgID.GETCAPTCHA, getCaptCha);
+        UNetwork.Instance.SendMsg<C2S_GetCaptcha>((short)E_MSG_ID.MsgIdGetCaptcha, getCaptCha);
     }
 
 
@@ -76,7 +76,7 @@ public class MsgSend
     public static void SendLogin(C2S_Login login)
     {
         UDebug.Log("send login");
-        UNetwork.Instance.SendMsg<C2S_Login>((short)MsgID.LOGIN, login);
+        UNetwork.Instance.SendMsg<C2S_Login>((short)E_MSG_ID.MsgIdLogin, login);
     }
     /// <summary>
     /// 发送快速登入消息
@@ -84,7 +84,7 @@ public class MsgSend
     public static void SendSuperLogin()
     {
         C2S_SuperLogin superLogin = new C2S_SuperLogin();
-        UNetwork.Instance.SendMsg<C2S_SuperLogin>((short)MsgID.SUPERLOGIN, superLogin);
+        UNetwork.Instance.SendMsg<C2S_SuperLogin>((short)E_MSG_ID.MsgIdSuperLogin, superLogin);
     }
 
     /// <summary>
@@ -98,7 +98,7 @@ public class MsgSend
             return;
         C2S_UDPInit udpInit = new C2S_UDPInit();
         udpInit.PlayerId = playerId;
-        UNetwork.Instance.SendUDPMsg<C2S_UDPInit>((short)MsgID.UDPINIT, udpInit);
+        UNetwork.Instance.SendUDPMsg<C2S_UDPInit>((short)E_MSG_ID.MsgIdUdpinit, udpInit);
     }
 
 
@@ -112,14 +112,14 @@ public class MsgSend
         // carries 13; it cannot measure delay below a second.
         long now = Mathf.RoundToInt(Time.time);
         ping.Time = now;
-        UNetwork.Instance.SendMsg<C2S_Ping>((short)MsgID.PING, ping);
+        UNetwork.Instance.SendMsg<C2S_Ping>((short)E_MSG_ID.MsgIdPing, ping);
     }
 
 
     public static void SendBattleTimeStart()
     {
         C2S_BattleTimeStart battleTimeStart = new C2S_BattleTimeStart();
-        UNetwork.Instance.SendMsg<C2S_BattleTimeStart>((short)MsgID.BATTLETIMESTART, battleTimeStart);
+        UNetwork.Instance.SendMsg<C2S_BattleTimeStart>((short)E_MSG_ID.MsgIdBattleTimeStart, battleTimeStart);
     }
     #region 随机匹配
     /// <summary>
@@ -128,14 +128,14 @@ public class MsgSend
     public static void SendMatchCompetitor()
     {
         C2S_MatchCompetitor matchComp = new C2S_MatchCompetitor();
-        UNetwork.Instance.SendMsg<C2S_MatchCompetitor>((short)MsgID.MATCHCOMPETITOR, matchComp);
+        UNetwork.Instance.SendMsg<C2S_MatchCompetitor>((short)E_MSG_ID.MsgIdPlayerMatchCompetitor, matchComp);
     }
     #endregion
     #region 取消匹配
     public static void SendCancelMatch()
     {
         C2S_CancelMatch cancelMatch = new C2S_CancelMatch();
-        UNetwork.Instance.SendMsg<C2S_CancelMatch>((short)MsgID.CANCELMATCH, cancelMatch);
+        UNetwork.Instance.SendMsg<C2S_CancelMatch>((short)E_MSG_ID.MsgIdPlayerCancelMatch, cancelMatch);
     }
 
     #endregion
@@ -156,13 +156,13 @@ public class MsgSend
             // The balls are appended to the message's repeated field; a null list fails here.
             syncBallPos.Ball.AddRange(ballList);
             syncBallPos.PlayerId = GameDefine.baseInfo.self.Id;
-            UNetwork.Instance.SendUDPMsg<C2S_SyncBallPos>((short)MsgID.SYNCBALLPOS, syncBallPos);
+            UNetwork.Instance.SendUDPMsg<C2S_SyncBallPos>((short)E_MSG_ID.MsgIdBattleSyncBallPos, syncBallPos);
         }
     }
 
     public static void SendSynCompeteState(C2S_SynCompeteState synCompeteState)
     {
-        UNetwork.Instance.SendMsg<C2S_SynCompeteState>((short)MsgID.SYNCOMPETESTATE, synCompeteState);
+        UNetwork.Instance.SendMsg<C2S_SynCompeteState>((short)E_MSG_ID.MsgIdBattleSynCompeteState, synCompeteState);
     }
     /// <summary>
     /// 发送使用道具消息
@@ -171,7 +171,7 @@ public class MsgSend
     {
         C2S_UseProp useProp = new C2S_UseProp();
         useProp.UsedProp = prop;
-        UNetwork.Instance.SendMsg<C2S_UseProp>((short)MsgID.USEPROP, useProp);
+        UNetwork.Instance.SendMsg<C2S_UseProp>((short)E_MSG_ID.MsgIdBattleUseProp, useProp);
     }
 
     /// <summary>
@@ -182,7 +182,7 @@ public class MsgSend
     {
         C2S_GainProp prop = new C2S_GainProp();
         prop.Id = gainedPropId;
-        UNetwork.Instance.SendMsg<C2S_GainProp>((short)MsgID.GAIN_PROP, prop);
+        UNetwork.Instance.SendMsg<C2S_GainProp>((short)E_MSG_ID.MsgIdBattleGainProp, prop);
     }
     /// <summary>
     /// When isPlayer is false, destoryedGridList must be non-null because AddRange is called on it
@@ -201,7 +201,7 @@ public class MsgSend
                 killTarget.FilledIntargetList.AddRange(filledInGridList);
             }
         }
-        UNetwork.Instance.SendMsg<C2S_KillTarget>((short)MsgID.KILL_TARGET, killTarget);
+        UNetwork.Instance.SendMsg<C2S_KillTarget>((short)E_MSG_ID.MsgIdBattleKillTarget, killTarget);
     }
 
 
@@ -226,7 +226,7 @@ public class MsgSend
         paddle.Paddle = paddleInfo;
         paddle.PlayerId = GameDefine.baseInfo.self.Id;
         // Sent over UDP, so a lost update is only corrected by the next one.
-        UNetwork.Instance.SendUDPMsg<C2S_SynPaddlePos>((short)MsgID.SYNPADDLEPOS, paddle);
+        UNetwork.Instance.SendUDPMsg<C2S_SynPaddlePos>((short)E_MSG_ID.MsgIdBattleSynPaddlePos, paddle);
     }
 
     /// <summary>
@@ -237,7 +237,7 @@ public class MsgSend
     {
         C2S_SynHitInfo info = new C2S_SynHitInfo();
         info.HitType = hitType;
-        UNetwork.Instance.SendMsg<C2S_SynHitInfo>((short)MsgID.SYNC_HIT_INFO, info);
+        UNetwork.Instance.SendMsg<C2S_SynHitInfo>((short)E_MSG_ID.MsgIdBattleSynHitInfo, info);
     }
     /// <summary>
     /// 同步新的一轮游戏开始
@@ -245,7 +245,7 @@ public class MsgSend
     public static void SendSynRound()
     {
         C2S_SynRound round = new C2S_SynRound();
-        UNetwork.Instance.SendMsg<C2S_SynRound>((short)MsgID.SYNC_ROUND, round);
+        UNetwork.Instance.SendMsg<C2S_SynRound>((short)E_MSG_ID.MsgIdBattleSynRound, round);
     }
 
 
@@ -258,13 +258,13 @@ public class MsgSend
     {
         C2S_RequestRevenge revenge = new C2S_RequestRevenge();
         revenge.PlayerId = playerId;
-        UNetwork.Instance.SendMsg<C2S_RequestRevenge>((short)MsgID.REQUEST_REVENGE, revenge);
+        UNetwork.Instance.SendMsg<C2S_RequestRevenge>((short)E_MSG_ID.MsgIdPlayerRequestRevenge, revenge);
     }
 
     public static void SendCancelRevenge()
     {
         C2S_CancelRevenge cancelRevenge = new C2S_CancelRevenge();
-        UNetwork.Instance.SendMsg<C2S_CancelRevenge>((short)MsgID.CANCEL_REVENGE, cancelRevenge);
+        UNetwork.Instance.SendMsg<C2S_CancelRevenge>((short)E_MSG_ID.MsgIdPlayerCancelRevenge, cancelRevenge);
     }
 
     /// <summary>
@@ -275,7 +275,7 @@ public class MsgSend
         C2S_ReplyRevenge revenge = new C2S_ReplyRevenge();
         revenge.PlayerId = playerId;
         revenge.ProcessResult = result;
-        UNetwork.Instance.SendMsg<C2S_ReplyRevenge>((short)MsgID.REPLY_REVENGE, revenge);
+        UNetwork.Instance.SendMsg<C2S_ReplyRevenge>((short)E_MSG_ID.MsgIdPlayerReplyRevenge, revenge);
     }
     #endregion
 

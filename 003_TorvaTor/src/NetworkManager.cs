@@ -1,7 +1,7 @@
 using MonoNet;
 using TorvaTor;
 using TorvaTor.Network;
-using TorvaTor.Network.MsgHandler;
+using static TorvaTor.Network.MsgHandler;
 using TorvaTor.UI;
 using System.Net;
 using UnityEngine;

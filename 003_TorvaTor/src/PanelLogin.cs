@@ -9,7 +9,7 @@ using cn.sharesdk.unity3d;
 using Google.Protobuf;
 using TorvaTor;
 using TorvaTor.Network;
-using TorvaTor.Network.MsgHandler;
+using static TorvaTor.Network.MsgHandler;
 using TorvaTor.UI;
 using UnityEngine;
 using UnityEngine.UI;
@@ -137,7 +137,7 @@ public class PanelLogin : PanelBase
         MsgSend.SendLogin(new C2S_Login()
         {
             Normal = true,
-            Channel = E_CHANNEL_TYPE.Uc,
+            Channel = E_CHANNEL_TYPE.ChannelTypeUc,
             Account = sid,
             Password = string.Empty,
             LanIp = GetInternalIP(),
@@ -270,20 +270,20 @@ public class PanelLogin : PanelBase
         var message = new C2S_Register();
         message.NickName = nameInputField.text;
         message.AvatarData = ByteString.CopyFrom(ReadPNG(photoImagePath));
-        message.Channel = E_CHANNEL_TYPE.Phone;
+        message.Channel = E_CHANNEL_TYPE.ChannelTypePhone;
         message.Captcha = captcha;
         message.AvatarUrl = string.Empty;
         message.Account = phoneNumInputField.text;
-        message.Gender = toggleBoy.isOn ? E_GENDER.Man : E_GENDER.Woman;
+        message.Gender = toggleBoy.isOn ? E_GENDER.GenderMale : E_GENDER.GenderFemale;
 
         if (loginType == LoginType.UC)
         {
-            message.Channel = E_CHANNEL_TYPE.Uc;
+            message.Channel = E_CHANNEL_TYPE.ChannelTypeUc;
             message.Account = UCConfig.sid;
         }
         else if (loginType == LoginType.XiaoMi)
         {
-            message.Channel = E_CHANNEL_TYPE.Xiaomi;
+            message.Channel = E_CHANNEL_TYPE.ChannelTypeXiaomi;
             message.Account = miUid;
         }
         MsgOnRegister.RegisterEvent += registResult;
@@ -385,7 +385,7 @@ public class PanelLogin : PanelBase
             MsgSend.SendLogin(new C2S_Login()
             {
                 Normal = true,
-                Channel = E_CHANNEL_TYPE.Phone,
+                Channel = E_CHANNEL_TYPE.ChannelTypePhone,
                 Account = phoneNumInputField.text,
                 Password = "<account-password>",
                 LanIp = GetInternalIP(),
@@ -402,7 +402,7 @@ public class PanelLogin : PanelBase
             MsgSend.SendLogin(new C2S_Login()
             {
                 Normal = true,
-                Channel = E_CHANNEL_TYPE.Phone,
+                Channel = E_CHANNEL_TYPE.ChannelTypePhone,
                 Account = phoneNumInputField.text,
                 Password = "<account-password>",
                 LanIp = GetInternalIP(),
@@ -457,7 +457,7 @@ public class PanelLogin : PanelBase
         MsgSend.SendLogin(new C2S_Login()
         {
             Normal = true,
-            Channel = E_CHANNEL_TYPE.Phone,
+            Channel = E_CHANNEL_TYPE.ChannelTypePhone,
             Account = phoneNumInputField.text,
             Password = captcha,
             LanIp = GetInternalIP(),
@@ -538,14 +538,14 @@ public class PanelLogin : PanelBase
                     MsgOnLogin.LoginLockEvent += LoginLock;
                     C2S_Login message = new C2S_Login();
                     message.Normal = true;
-                        E_CHANNEL_TYPE channel = E_CHANNEL_TYPE.Phone;
+                        E_CHANNEL_TYPE channel = E_CHANNEL_TYPE.ChannelTypePhone;
                         if (type == LoginType.QQ)
                         {
-                            channel = E_CHANNEL_TYPE.Qq;
+                            channel = E_CHANNEL_TYPE.ChannelTypeQq;
                         }
                         else if (type == LoginType.WeChat)
                         {
-                            channel = E_CHANNEL_TYPE.Wechat;
+                            channel = E_CHANNEL_TYPE.ChannelTypeWechat;
                         }
                     message.Channel = channel;
                     message.Account = PlayerPrefs.GetString("account");
@@ -585,14 +585,14 @@ public class PanelLogin : PanelBase
                     MsgOnLogin.LoginLockEvent += LoginLock;
                     C2S_Login message = new C2S_Login();
                     message.Normal = false;
-                    E_CHANNEL_TYPE channel = E_CHANNEL_TYPE.Phone;
+                    E_CHANNEL_TYPE channel = E_CHANNEL_TYPE.ChannelTypePhone;
                     if (type == LoginType.QQ)
                     {
-                        channel = E_CHANNEL_TYPE.Qq;
+                        channel = E_CHANNEL_TYPE.ChannelTypeQq;
                     }
                     else if (type == LoginType.WeChat)
                     {
-                        channel = E_CHANNEL_TYPE.Wechat;
+                        channel = E_CHANNEL_TYPE.ChannelTypeWechat;
                     }
                     message.Channel = channel;
                     message.Account = PlayerPrefs.GetString("account");
@@ -620,7 +620,7 @@ public class PanelLogin : PanelBase
         MsgSend.SendLogin(new C2S_Login()
         {
             Normal = true,
-            Channel = E_CHANNEL_TYPE.Xiaomi,
+            Channel = E_CHANNEL_TYPE.ChannelTypeXiaomi,
             Account = miUid,
             Password = miSessionId,
             LanIp = GetInternalIP(),
@@ -763,7 +763,7 @@ public class PanelLogin : PanelBase
                 switch (type)
                 {
                     case PlatformType.QQ:
-                        message.Channel = E_CHANNEL_TYPE.Qq;
+                        message.Channel = E_CHANNEL_TYPE.ChannelTypeQq;
                         message.Account = (string)userInfo["userID"];
                         message.Password = (string)userInfo["token"];
                         PlayerPrefs.SetInt("type", 2);
@@ -771,7 +771,7 @@ public class PanelLogin : PanelBase
                         PlayerPrefs.SetString("password", message.Password);
                         break;
                     case PlatformType.WeChat:
-                        message.Channel = E_CHANNEL_TYPE.Wechat;
+                        message.Channel = E_CHANNEL_TYPE.ChannelTypeWechat;
                         message.Account = (string)userInfo["userID"];
                         message.Password = (string)userInfo["token"];
                         PlayerPrefs.SetInt("type", 4);
@@ -805,7 +805,7 @@ public class PanelLogin : PanelBase
             MsgSend.SendLogin(new C2S_Login()
             {
                 Normal = true,
-                Channel = type == PlatformType.QQ ? E_CHANNEL_TYPE.Qq : E_CHANNEL_TYPE.Wechat,
+                Channel = type == PlatformType.QQ ? E_CHANNEL_TYPE.ChannelTypeQq : E_CHANNEL_TYPE.ChannelTypeWechat,
                 Account = (string)result["openid"],
                 Password = (string)result["access_token"],
                 LanIp = GetInternalIP(),
@@ -821,7 +821,7 @@ public class PanelLogin : PanelBase
             RegisCancelEvent();
             switch (registResult.Result)
             {
-                case E_REGIST_RESULT.AlreadyRegist:
+                case E_REGIST_RESULT.RegistResultSuccess:
                     //重复注册
                     break;
 

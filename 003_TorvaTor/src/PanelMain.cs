@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using TorvaTor;
-using TorvaTor.Network.MsgHandler;
+using static TorvaTor.Network.MsgHandler;
 using TorvaTor.Resource;
 using TorvaTor.UI;
 using UnityEngine;
@@ -56,7 +56,7 @@ public class PanelMain : PanelBase {
 	public				Image								newMessageImage;
 	
 	public				List<GameObject>					items;
-	private				E_RANK_TYPE							type = E_RANK_TYPE.RankLevel;              // 类型：等级排行, 魅力排行, 好友
+	private				E_RANK_TYPE							type = E_RANK_TYPE.RankTypeGrade;              // 类型：等级排行, 魅力排行, 好友
 
 	public static 		PanelMain 							instance;
 	public static 		PanelMain 							Instance { get { return instance; } set { instance = value; } }
@@ -107,7 +107,7 @@ public class PanelMain : PanelBase {
 		});
 
 		popularScrollContentView.GetComponent<ScrollContent>().itemPrefab = itemPrefab;
-		popularScrollContentView.GetComponent<ScrollContent>().ranyType = E_RANK_TYPE.RankCharm;
+		popularScrollContentView.GetComponent<ScrollContent>().ranyType = E_RANK_TYPE.RankTypeCharm;
 		popularScrollContentView.GetComponent<ScrollContent>().valuePrefab = valuePrefab;
 		popularScrollContentView.GetComponent<ScrollContent>().countSprites = countSprites;
 		popularScrollContentView.GetComponent<ScrollContent>().rankSprites = rankSprites;
@@ -115,7 +115,7 @@ public class PanelMain : PanelBase {
 		popularScrollContentView.GetComponent<ScrollContent>().headMaskSprites = headMaskSprites;
 
 		rankScrollContentView.GetComponent<ScrollContent>().itemPrefab = itemPrefab;
-		rankScrollContentView.GetComponent<ScrollContent>().ranyType = E_RANK_TYPE.RankLevel;
+		rankScrollContentView.GetComponent<ScrollContent>().ranyType = E_RANK_TYPE.RankTypeGrade;
 		rankScrollContentView.GetComponent<ScrollContent>().valuePrefab = valuePrefab;
 		rankScrollContentView.GetComponent<ScrollContent>().countSprites = countSprites;
 		rankScrollContentView.GetComponent<ScrollContent>().rankSprites = rankSprites;
@@ -123,7 +123,7 @@ public class PanelMain : PanelBase {
 		rankScrollContentView.GetComponent<ScrollContent>().headMaskSprites = headMaskSprites;
 
 		friendScrollContentView.GetComponent<ScrollContent>().itemPrefab = itemPrefab;
-		friendScrollContentView.GetComponent<ScrollContent>().ranyType = E_RANK_TYPE.Firend;
+		friendScrollContentView.GetComponent<ScrollContent>().ranyType = E_RANK_TYPE.RankTypeFriend;
 		friendScrollContentView.GetComponent<ScrollContent>().valuePrefab = valuePrefab;
 		friendScrollContentView.GetComponent<ScrollContent>().countSprites = countSprites;
 		friendScrollContentView.GetComponent<ScrollContent>().rankSprites = rankSprites;
@@ -133,10 +133,10 @@ public class PanelMain : PanelBase {
 		popularButton.onClick.AddListener(delegate () {
 			MusicMgr.Instance.Play(AudioType.BtnClick);
 
-			if (type == E_RANK_TYPE.RankCharm) {
+			if (type == E_RANK_TYPE.RankTypeCharm) {
 				return;
 			}
-			type = E_RANK_TYPE.RankCharm;
+			type = E_RANK_TYPE.RankTypeCharm;
 			popularButton.GetComponent<Image>().sprite = popularSelectSprite;
 			rankButton.GetComponent<Image>().sprite = rankSprite;
 			friendButton.GetComponent<Image>().sprite = friendSprite;
@@ -147,10 +147,10 @@ public class PanelMain : PanelBase {
 		rankButton.onClick.AddListener(delegate () {
 			MusicMgr.Instance.Play(AudioType.BtnClick);
 
-			if (type == E_RANK_TYPE.RankLevel) {
+			if (type == E_RANK_TYPE.RankTypeGrade) {
 				return;
 			}
-			type = E_RANK_TYPE.RankLevel;
+			type = E_RANK_TYPE.RankTypeGrade;
 			rankButton.GetComponent<Image>().sprite = rankSelectSprite;
 			popularButton.GetComponent<Image>().sprite = popularSprite;
 			friendButton.GetComponent<Image>().sprite = friendSprite;
@@ -161,11 +161,11 @@ public class PanelMain : PanelBase {
 		friendButton.onClick.AddListener(delegate () {
 			MusicMgr.Instance.Play(AudioType.BtnClick);
 
-			if (type == E_RANK_TYPE.Firend)
+			if (type == E_RANK_TYPE.RankTypeFriend)
 			{
 				return;
 			}
-			type = E_RANK_TYPE.Firend;
+			type = E_RANK_TYPE.RankTypeFriend;
 			friendButton.GetComponent<Image>().sprite = friendSelectSprite;
 			popularButton.GetComponent<Image>().sprite = popularSprite;
 			rankButton.GetComponent<Image>().sprite = rankSprite;
@@ -246,7 +246,7 @@ public class PanelMain : PanelBase {
 	void ReceiveMessage(S2C_NotifyAlert message)
 	{
 		Loom.QueueOnMainThread(()=>{
-			if (message.Result == E_NOTIFY_RESULT.Private) {
+			if (message.Result == E_NOTIFY_RESULT.NotifyResultNewChatMsg) {
 				newMessageImage.gameObject.SetActive (true);
 			}
 		});
@@ -297,15 +297,15 @@ public class PanelMain : PanelBase {
 		int loadStartIndex = 0;
 		switch (type)
 		{
-		case E_RANK_TYPE.RankCharm:
+		case E_RANK_TYPE.RankTypeCharm:
 			loadStartIndex = popularScrollContentView.GetComponent<ScrollContent>().loadStartIndex;
 			popularScrollContentView.transform.parent.gameObject.transform.parent.gameObject.SetActive(true);
 			break;
-		case E_RANK_TYPE.RankLevel:
+		case E_RANK_TYPE.RankTypeGrade:
 			loadStartIndex = rankScrollContentView.GetComponent<ScrollContent>().loadStartIndex;
 			rankScrollContentView.transform.parent.gameObject.transform.parent.gameObject.SetActive(true);
 			break;
-		case E_RANK_TYPE.Firend:
+		case E_RANK_TYPE.RankTypeFriend:
 			loadStartIndex = friendScrollContentView.GetComponent<ScrollContent>().loadStartIndex;
 			friendScrollContentView.transform.parent.gameObject.transform.parent.gameObject.SetActive(true);
 			break;
@@ -333,13 +333,13 @@ public class PanelMain : PanelBase {
 			GameObject scrollContentView = null;
 			switch (type)
 			{
-			case E_RANK_TYPE.RankCharm:
+			case E_RANK_TYPE.RankTypeCharm:
 				scrollContentView = popularScrollContentView;
 				break;
-			case E_RANK_TYPE.RankLevel:
+			case E_RANK_TYPE.RankTypeGrade:
 				scrollContentView = rankScrollContentView;
 				break;
-			case E_RANK_TYPE.Firend:
+			case E_RANK_TYPE.RankTypeFriend:
 				scrollContentView = friendScrollContentView;
 				break;
 			}

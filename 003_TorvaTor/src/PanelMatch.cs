@@ -1,7 +1,7 @@
 using TorvaTor;
 using TorvaTor.UI;
 using TorvaTor.Resource;
-using TorvaTor.Network.MsgHandler;
+using static TorvaTor.Network.MsgHandler;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using TorvaTor;
 using TorvaTor.UI;
-using TorvaTor.Network.MsgHandler;
+using static TorvaTor.Network.MsgHandler;
 
 /// <summary>
 /// 设置界面
@@ -276,10 +276,10 @@ public class PanelSetting : PanelBase
         Debug.Log("意见反馈结果" + fedBack.Result);
         switch(fedBack.Result)
         {
-            case E_UNIVERSAL_RESULT.Success:
+            case E_UNIVERSAL_RESULT.UniversalResultSuccess:
                 break;
-            case E_UNIVERSAL_RESULT.Exception:
-            case E_UNIVERSAL_RESULT.Fail:
+            case E_UNIVERSAL_RESULT.UniversalResultErrorUnknow:
+            case E_UNIVERSAL_RESULT.UniversalResultFail:
                 break;
         }
     }
@@ -292,12 +292,12 @@ public class PanelSetting : PanelBase
         Loom.QueueOnMainThread(() => {
            
             switch (message.Result) {
-            case E_UNIVERSAL_RESULT.Exception:
-            case E_UNIVERSAL_RESULT.Fail:
+            case E_UNIVERSAL_RESULT.UniversalResultErrorUnknow:
+            case E_UNIVERSAL_RESULT.UniversalResultFail:
                 PanelTip.Instance.SetTip ("退出登录失败 请重试！");
                 UIBaseCtrl.Instance.Open (PanelTip.Instance);
                 break;
-            case E_UNIVERSAL_RESULT.Success:
+            case E_UNIVERSAL_RESULT.UniversalResultSuccess:
                 PanelLogin.Instance.isLoginState = false;
                 // Saved credentials are removed only on success, so a failed logout keeps the
                 // automatic login.

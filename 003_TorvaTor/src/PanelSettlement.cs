@@ -2,7 +2,7 @@ using UnityEngine;
 using TorvaTor;
 using TorvaTor.UI;
 using UnityEngine.UI;
-using TorvaTor.Network.MsgHandler;
+using static TorvaTor.Network.MsgHandler;
 using TorvaTor.Helper;
 
 /// <summary>
@@ -47,17 +47,17 @@ public class PanelSettlement : PanelBase
         revenge.gameObject.SetActive(false);
         switch (competeResult.Result)
         {
-            case E_BATTLE_RESULT.Win:
+            case E_BATTLE_RESULT.BattleResultWin:
                 MusicMgr.Instance.Play(AudioType.SettlementWin);
                     result.SetWinInfo(competeResult.Star, competeResult.Gold, competeResult.Integral,
                         competeResult.IntegralRank, competeResult.IntegralRankChange,
                         competeResult.FriendRank, competeResult.FriendRankChange);
                 break;
-            case E_BATTLE_RESULT.Fail:
+            case E_BATTLE_RESULT.BattleResultLose:
                 MusicMgr.Instance.Play(AudioType.SettlementFail);
                 result.SetFailInfo();
                 break;
-            case E_BATTLE_RESULT.Draw:
+            case E_BATTLE_RESULT.BattleResultDogfall:
                 break;
             default:
                 break;
@@ -82,7 +82,7 @@ public class PanelSettlement : PanelBase
        
         Loom.QueueOnMainThread(() => 
         {
-            UIBaseCtrl.Instance.Open(UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelType.PanelUnitBattle]);
+            UIBaseCtrl.Instance.Open(UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PANEL_MAIN]);
         });
     }
 
@@ -130,7 +130,7 @@ public class PanelSettlement : PanelBase
     {
         MusicMgr.Instance.Play(AudioType.WndCls);
        
-        UIBaseCtrl.Instance.Open(UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelType.PanelUnitBattle]);
+        UIBaseCtrl.Instance.Open(UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PANEL_MAIN]);
         UnitySingleton<UIManager>.Instance.Resume();
     }
 
@@ -158,24 +158,24 @@ public class PanelSettlement : PanelBase
         {
             switch (requesterStatus)
             {
-                case E_REVENGE_RESULT.Cancel:
+                case E_REVENGE_RESULT.RevengeResultTargetCancel:
                     break;
-                case E_REVENGE_RESULT.End:
+                case E_REVENGE_RESULT.RevengeResultTargetOvertime:
                     break;
-                case E_REVENGE_RESULT.Start:
+                case E_REVENGE_RESULT.RevengeResultTargetSuccess:
                     // Only the Start status has any effect; Yes waits for the battle, and No goes
                     // back to the battle panel and resumes.
-                    if (result == E_PROCESS_RESULT.Yes)
+                    if (result == E_PROCESS_RESULT.ProcessResultAgree)
                     {
                         OnRevengeWait(RevengeUI.WaitingType.AcceptWaiting);
                     }
-                    else if (result == E_PROCESS_RESULT.No)
+                    else if (result == E_PROCESS_RESULT.ProcessResultReject)
                     {
-                        UIBaseCtrl.Instance.Open(UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelType.PanelUnitBattle]);
+                        UIBaseCtrl.Instance.Open(UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PANEL_MAIN]);
                         UnitySingleton<UIManager>.Instance.Resume();
                     }
                     break;
-                case E_REVENGE_RESULT.Ready:
+                case E_REVENGE_RESULT.RevengeResultErrorUnknow:
                     break;
                 default:
                     break;
@@ -189,13 +189,13 @@ public class PanelSettlement : PanelBase
         // call is needed here.
         switch (result)
         {
-            case E_PROCESS_RESULT.Yes:
+            case E_PROCESS_RESULT.ProcessResultAgree:
                 OnRevengeWait(RevengeUI.WaitingType.ResponseYes);
                 break;
-            case E_PROCESS_RESULT.No:
+            case E_PROCESS_RESULT.ProcessResultReject:
                 OnRevengeWait(RevengeUI.WaitingType.ResponseNo);
                 break;
-            case E_PROCESS_RESULT.Exception:
+            case E_PROCESS_RESULT.ProcessResultUnknown:
                 UDebug.Log("[exception] error when requester get revenge reply");
                 break;
             default:

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using TorvaTor;
 using TorvaTor.UI;
-using TorvaTor.Network.MsgHandler;
+using static TorvaTor.Network.MsgHandler;
 
 /// <summary>
 /// 开始游戏界面
@@ -43,7 +43,7 @@ public class PanelStart : PanelBase
     {
         // The match request goes out before the find-enemy panel opens.
         MsgSend.SendMatchCompetitor();
-        UIBaseCtrl.Instance.Open(UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelType.PanelFindEnemy]);
+        UIBaseCtrl.Instance.Open(UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PanelMatch]);
         
     }
 

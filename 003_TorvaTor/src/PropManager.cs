@@ -47,23 +47,23 @@ public class PropManager : Singleton<PropManager>
         switch (prop.Type)
         {
             //加速不存在互斥
-            case E_PROP_TYPE.PropSpdup:
+            case E_PROP_TYPE.PropTypeSpeedup:
                 exclusion = true;
                 break;
             //变宽互斥
-            case E_PROP_TYPE.PropMaxPaddle:
+            case E_PROP_TYPE.PropTypeWiden:
                 // Only the own using list is checked, so widen is blocked only by the player's own
                 // active widen.
-                if (HasProp(RuntimeGameDefine.usingPropList, E_PROP_TYPE.PropMaxPaddle))
+                if (HasProp(RuntimeGameDefine.usingPropList, E_PROP_TYPE.PropTypeWiden))
                 {
                     exclusion = false;
                 }
                 break;
             //分裂互斥
-            case E_PROP_TYPE.PropMultBall:
+            case E_PROP_TYPE.PropTypeTriple:
                 // Split is blocked if either side already has one running, since both players
                 // share the balls.
-                if (HasProp(RuntimeGameDefine.usingPropList, E_PROP_TYPE.PropMultBall) || HasProp(RuntimeGameDefine.competitorUsingPropList,E_PROP_TYPE.PropMultBall))
+                if (HasProp(RuntimeGameDefine.usingPropList, E_PROP_TYPE.PropTypeTriple) || HasProp(RuntimeGameDefine.competitorUsingPropList,E_PROP_TYPE.PropTypeTriple))
                 {
                     exclusion = false;
                 }
@@ -90,7 +90,7 @@ public class PropManager : Singleton<PropManager>
         switch (type)
         {
             //加速
-            case E_PROP_TYPE.PropSpdup:
+            case E_PROP_TYPE.PropTypeSpeedup:
                 operation = new PropOperation(new PropSpeedUpStragety());
                 if(OnSpeedup != null)
                 {
@@ -98,7 +98,7 @@ public class PropManager : Singleton<PropManager>
                 }
                 break;
             //变宽
-            case E_PROP_TYPE.PropMaxPaddle:
+            case E_PROP_TYPE.PropTypeWiden:
                 operation = new PropOperation(new PropWidenStragety());
                 if(OnWiden != null)
                 {
@@ -106,7 +106,7 @@ public class PropManager : Singleton<PropManager>
                 }
                 break;
             //分裂
-            case E_PROP_TYPE.PropMultBall:
+            case E_PROP_TYPE.PropTypeTriple:
                 operation = new PropOperation(new PropDivideStragety());
                 if(OnDivide != null)
                 {
@@ -134,7 +134,7 @@ public class PropManager : Singleton<PropManager>
         switch (type)
         {
             //加速
-            case E_PROP_TYPE.PropSpdup:
+            case E_PROP_TYPE.PropTypeSpeedup:
                 // A fresh strategy is created to end the effect, so End cannot rely on state kept
                 // from Use.
                 operation = new PropOperation(new PropSpeedUpStragety());
@@ -144,7 +144,7 @@ public class PropManager : Singleton<PropManager>
                 }
                 break;
             //变宽
-            case E_PROP_TYPE.PropMaxPaddle:
+            case E_PROP_TYPE.PropTypeWiden:
                 operation = new PropOperation(new PropWidenStragety());
                 if(OnWiden != null)
                 {
@@ -152,7 +152,7 @@ public class PropManager : Singleton<PropManager>
                 }
                 break;
             //分裂
-            case E_PROP_TYPE.PropMultBall:
+            case E_PROP_TYPE.PropTypeTriple:
                 operation = new PropOperation(new PropDivideStragety());
                 if(OnDivide != null)
                 {

@@ -116,7 +116,7 @@ public class ResultUI : MonoBehaviour {
     private void OnContinue()
     {
         MsgSend.SendMatchCompetitor();
-		UIBaseCtrl.Instance.Open (UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelType.PanelFindEnemy]);
+		UIBaseCtrl.Instance.Open (UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PanelMatch]);
 		UnitySingleton<UIManager>.Instance.Resume();
     }
 
@@ -142,7 +142,7 @@ public class ResultUI : MonoBehaviour {
         float seconds = Random.Range(3f, 10f);
         UnitySingleton<UnityHelper>.Instance.Delay(seconds, () => 
         {
-            UIBaseCtrl.Instance.Open(UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelType.PanelUnitBattle]);
+            UIBaseCtrl.Instance.Open(UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PANEL_MAIN]);
             UnitySingleton<UIManager>.Instance.Resume();
         });
     }

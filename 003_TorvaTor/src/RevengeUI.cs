@@ -124,13 +124,13 @@ public class RevengeUI : MonoBehaviour {
     private void OnAccept()
     {
         MusicMgr.Instance.Play(AudioType.BtnClick);
-        MsgSend.SendReplyRevenge(GameDefine.baseInfo.competitorBattleInfo.BaseInfo.Id, TorvaTor.E_PROCESS_RESULT.Yes);
+        MsgSend.SendReplyRevenge(GameDefine.baseInfo.competitorBattleInfo.BaseInfo.Id, TorvaTor.E_PROCESS_RESULT.ProcessResultAgree);
     }
 
     private void OnRefuse()
     {
         MusicMgr.Instance.Play(AudioType.BtnClick);
-        MsgSend.SendReplyRevenge(GameDefine.baseInfo.competitorBattleInfo.BaseInfo.Id, TorvaTor.E_PROCESS_RESULT.No);
+        MsgSend.SendReplyRevenge(GameDefine.baseInfo.competitorBattleInfo.BaseInfo.Id, TorvaTor.E_PROCESS_RESULT.ProcessResultReject);
     }
 
     private void PlayCountdown(int startCoundownTime)

@@ -293,12 +293,12 @@ public class ScrollContent : MonoBehaviour
         // Rank types other than these leave both icons as they were.
         switch (ranyType)
         {
-            case E_RANK_TYPE.Heart:
+            case E_RANK_TYPE.RankTypeCharm:
                 item.heartIcon.gameObject.SetActive(true);
                 item.icon.gameObject.SetActive(false);
                 break;
-            case E_RANK_TYPE.GoldWeek:
-            case E_RANK_TYPE.GoldAll:
+            case E_RANK_TYPE.RankTypeGrade:
+            case E_RANK_TYPE.RankTypeFriend:
                 item.heartIcon.gameObject.SetActive(false);
                 item.icon.gameObject.SetActive(true);
                 break;

@@ -1,6 +1,6 @@
 using UnityEngine;
 using TorvaTor;
-using TorvaTor.Network.MsgHandler;
+using static TorvaTor.Network.MsgHandler;
 using TorvaTor.Helper;
 public class SynHoodle : MonoBehaviour
 {
@@ -21,14 +21,14 @@ public class SynHoodle : MonoBehaviour
 	void OnDestroy ()
 	{
 		// Only the BEAR side subscribes in Init, so unsubscribe under the same check.
-		if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BEAR) {
+		if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerDefender) {
 			MsgOnSyncBallPos.SyncBallPosEvent -= OnSyncBallPos;
 		}
 	}
 
 	void Init ()
 	{
-		if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BEAR) {
+		if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerDefender) {
 			MsgOnSyncBallPos.SyncBallPosEvent += OnSyncBallPos;
 
 		}

@@ -268,43 +268,43 @@ namespace TorvaTor.Network
         /// </summary>
         private void InitMsgFunction()
         {
-            methodDict.Add((short)PROT.REGISTER              , OnRegister);
-            methodDict.Add((short)PROT.LOGIN                 , OnLogin);
-            methodDict.Add((short)PROT.UDPINIT               , OnUDPInit);
-            methodDict.Add((short)PROT.SERVERPING            , OnPing);
-            methodDict.Add((short)PROT.GETCAPTCHA            , OnGetCaptcha);
-            methodDict.Add((short)PROT.NOTIFYALERT           , OnNotifyAlert);
-            methodDict.Add((short)PROT.LOGOUT                , OnLogout);
+            methodDict.Add((short)E_MSG_ID.MsgIdRegister              , OnRegister);
+            methodDict.Add((short)E_MSG_ID.MsgIdLogin                 , OnLogin);
+            methodDict.Add((short)E_MSG_ID.MsgIdUdpinit               , OnUDPInit);
+            methodDict.Add((short)E_MSG_ID.MsgIdPing            , OnPing);
+            methodDict.Add((short)E_MSG_ID.MsgIdGetCaptcha            , OnGetCaptcha);
+            methodDict.Add((short)E_MSG_ID.MsgIdNotifyAlert           , OnNotifyAlert);
+            methodDict.Add((short)E_MSG_ID.MsgIdLogout                , OnLogout);
             
-            methodDict.Add((short)PROT.CREATEBATTLE          , OnBattleCreate);
-            methodDict.Add((short)PROT.BATTLETIMESTART       , OnBattleTimeStart);
-            methodDict.Add((short)PROT.SYNCOMPETERESULT      , OnBattleSynCompeteResult);
-            methodDict.Add((short)PROT.SYNCBALLPOS           , OnBattleSyncBallPos);
-            methodDict.Add((short)PROT.SYNCOMPETESTATE       , OnSynCompeteState);
-            methodDict.Add((short)PROT.USEPROP               , OnUseProp);
-            methodDict.Add((short)PROT.KILLTARGET            , OnKillTarget);
-            methodDict.Add((short)PROT.EFFECTEND             , OnEffectEnd);
-            methodDict.Add((short)PROT.SYNPADDLEPOS          , OnSynPaddlePos);
-            methodDict.Add((short)PROT.SYNROUND              , OnSynRound);
-            methodDict.Add((short)PROT.SYNHITINFO            , OnSynHitInfo);
-            methodDict.Add((short)PROT.GAINPROP              , OnGainProp);
+            methodDict.Add((short)E_MSG_ID.MsgIdBattleCreate          , OnBattleCreate);
+            methodDict.Add((short)E_MSG_ID.MsgIdBattleTimeStart       , OnBattleTimeStart);
+            methodDict.Add((short)E_MSG_ID.MsgIdBattleSynCompeteResult      , OnBattleSynCompeteResult);
+            methodDict.Add((short)E_MSG_ID.MsgIdBattleSyncBallPos           , OnBattleSyncBallPos);
+            methodDict.Add((short)E_MSG_ID.MsgIdBattleSynCompeteState       , OnSynCompeteState);
+            methodDict.Add((short)E_MSG_ID.MsgIdBattleUseProp               , OnUseProp);
+            methodDict.Add((short)E_MSG_ID.MsgIdBattleKillTarget            , OnKillTarget);
+            methodDict.Add((short)E_MSG_ID.MsgIdBattleEffectEnd             , OnEffectEnd);
+            methodDict.Add((short)E_MSG_ID.MsgIdBattleSynPaddlePos          , OnSynPaddlePos);
+            methodDict.Add((short)E_MSG_ID.MsgIdBattleSynRound              , OnSynRound);
+            methodDict.Add((short)E_MSG_ID.MsgIdBattleSynHitInfo            , OnSynHitInfo);
+            methodDict.Add((short)E_MSG_ID.MsgIdBattleGainProp              , OnGainProp);
 
-            methodDict.Add((short)PROT.GETPLAYERINFO         , OnGetPlayerInfo);
-            methodDict.Add((short)PROT.FLUSHDATA             , OnFlushData);
+            methodDict.Add((short)E_MSG_ID.MsgIdPlayerGetPlayerInfo         , OnGetPlayerInfo);
+            methodDict.Add((short)E_MSG_ID.MsgIdPlayerFlushData             , OnFlushData);
 
-            methodDict.Add((short)PROT.MATCHCOMPETITOR        , OnMatchCompetitor);
-            methodDict.Add((short)PROT.CANCELMATCH            , OnCancelMatch);
-            methodDict.Add((short)PROT.REQUESTREVENGE         , OnRequestRevenge);
-            methodDict.Add((short)PROT.CANCELREVENGE          , OnCancelRevenge);
-            methodDict.Add((short)PROT.REPLYREVENGE           , OnReplyRevenge);
+            methodDict.Add((short)E_MSG_ID.MsgIdPlayerMatchCompetitor        , OnMatchCompetitor);
+            methodDict.Add((short)E_MSG_ID.MsgIdPlayerCancelMatch            , OnCancelMatch);
+            methodDict.Add((short)E_MSG_ID.MsgIdPlayerRequestRevenge         , OnRequestRevenge);
+            methodDict.Add((short)E_MSG_ID.MsgIdPlayerCancelRevenge          , OnCancelRevenge);
+            methodDict.Add((short)E_MSG_ID.MsgIdPlayerReplyRevenge           , OnReplyRevenge);
 
-            methodDict.Add((short)PROT.FEDBACK                , OnFedback);
+            methodDict.Add((short)E_MSG_ID.MsgIdPlayerFedback                , OnFedback);
 
-            methodDict.Add((short)PROT.RANKDATA               , OnRankData);
-            methodDict.Add((short)PROT.NOTICE                 , OnNotice);
+            methodDict.Add((short)E_MSG_ID.MsgIdWorldRankData               , OnRankData);
+            methodDict.Add((short)E_MSG_ID.MsgIdWorldNotice                 , OnNotice);
 
 
-            methodDict.Add((short)PROT.SUPERLOGIN             , OnSuperLogin);
+            methodDict.Add((short)E_MSG_ID.MsgIdSuperLogin             , OnSuperLogin);
         }
 
 

@@ -163,7 +163,7 @@ namespace TorvaTor.Network
             {
                 switch (message.Result)
                 {
-                    case E_UNIVERSAL_RESULT.Success:
+                    case E_UNIVERSAL_RESULT.UniversalResultSuccess:
                         // Listeners run before isInBattle becomes true, so inside the callback the
                         // flag still reads false.
                         if (BattleTimeStartStart != null)
@@ -174,7 +174,7 @@ namespace TorvaTor.Network
                         // ignored the same way.
                         RuntimeGameDefine.isInBattle = true;
                         break;
-                    case E_UNIVERSAL_RESULT.Failed:
+                    case E_UNIVERSAL_RESULT.UniversalResultFail:
                         break;
                 }
 
@@ -222,9 +222,9 @@ namespace TorvaTor.Network
                 {
                     // The Sender side gets no special handling and only reaches CancelRevengeEvent
                     // below.
-                    case E_UNIVERSAL_MSG_TARGET.Sender:
+                    case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetRequester:
                         break;
-                    case E_UNIVERSAL_MSG_TARGET.Receiver:
+                    case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetReceiver:
                         UDebug.Log(message.Player + " cancel game");
                         if (RequesterCancelRevengeEvent != null)
                         {
@@ -273,7 +273,7 @@ namespace TorvaTor.Network
                 {
                     // All battle state is written only when the server reports InBattle. The other
                     // status values change nothing here.
-                    case E_PLAYER_STATUS.InBattle:
+                    case E_PLAYER_STATUS.PlayerStatusInbattle:
                         // The UDP server and pairing are stored before the side is resolved, so
                         // listeners always see the current pair.
                         RuntimeGameDefine.udpServerInfo = message.UdpServer;
@@ -283,19 +283,19 @@ namespace TorvaTor.Network
                         // values from an earlier match.
                         if (GameDefine.baseInfo.self.Id == message.CompetePair.Attacker.BaseInfo.Id)
                         {
-                            GameDefine.baseInfo.selfType = E_BATTLE_PLAYER_TYPE.Attacker;
+                            GameDefine.baseInfo.selfType = E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker;
                             GameDefine.baseInfo.selfBattleInfo = message.CompetePair.Attacker;
                             GameDefine.baseInfo.competitorBattleInfo = message.CompetePair.Defender;
                         }
                         else if (GameDefine.baseInfo.self.Id == message.CompetePair.Defender.BaseInfo.Id)
                         {
-                            GameDefine.baseInfo.selfType = E_BATTLE_PLAYER_TYPE.Defender;
+                            GameDefine.baseInfo.selfType = E_BATTLE_PLAYER_TYPE.BattlePlayerDefender;
                             GameDefine.baseInfo.selfBattleInfo = message.CompetePair.Defender;
                             GameDefine.baseInfo.competitorBattleInfo = message.CompetePair.Attacker;
                         }
                         // The second argument is true for AI and Multiplayer battles and false for
                         // Revenge battles, so listeners do not start a revenge match at once.
-                        if (message.BattleType == E_BATTLE_TYPE.AI)
+                        if (message.BattleType == E_BATTLE_TYPE.BattleTypeMatchAi)
                         {
                             GameDefine.baseInfo.isAI = true;
                             if (CreateBattleEvent != null)
@@ -303,7 +303,7 @@ namespace TorvaTor.Network
                                 CreateBattleEvent(message, true);
                             }
                         }
-                        else if (message.BattleType == E_BATTLE_TYPE.Multiplayer)
+                        else if (message.BattleType == E_BATTLE_TYPE.BattleTypeMatch)
                         {
                             GameDefine.baseInfo.isAI = false;
                             if (CreateBattleEvent != null)
@@ -311,7 +311,7 @@ namespace TorvaTor.Network
                                 CreateBattleEvent(message, true);
                             }
                         }
-                        else if (message.BattleType == E_BATTLE_TYPE.Revenge)
+                        else if (message.BattleType == E_BATTLE_TYPE.BattleTypeRevenge)
                         {
                             GameDefine.baseInfo.isAI = false;
                             if (CreateBattleEvent != null)
@@ -320,11 +320,11 @@ namespace TorvaTor.Network
                             }
                         }
                         break;
-                    case E_PLAYER_STATUS.InLoggedIn:
+                    case E_PLAYER_STATUS.PlayerStatusBattleAvailable:
                         break;
-                    case E_PLAYER_STATUS.InMatching:
+                    case E_PLAYER_STATUS.PlayerStatusErrorUnknow:
                         break;
-                    case E_PLAYER_STATUS.OutLoggedIn:
+                    case E_PLAYER_STATUS.PlayerStatusOffline:
                         UDebug.Log("CreateBattle failed");
                         break;
                 }
@@ -437,29 +437,29 @@ namespace TorvaTor.Network
                 {
                     switch (x.ResType)
                     {
-                        case E_RESOURCE_TYPE.Charm:
+                        case E_RESOURCE_TYPE.ResourceTypeCharm:
                             GameDefine.baseInfo.self.Charm = x.Value;
                             break;
-                        case E_RESOURCE_TYPE.Diamond:
+                        case E_RESOURCE_TYPE.ResourceTypeDiamond:
                             GameDefine.baseInfo.self.Diamond = x.Value;
                             break;
-                        case E_RESOURCE_TYPE.Gold:
+                        case E_RESOURCE_TYPE.ResourceTypeGold:
                             GameDefine.baseInfo.self.Gold = x.Value;
                             break;
-                        case E_RESOURCE_TYPE.Grade:
+                        case E_RESOURCE_TYPE.ResourceTypeGrade:
                             GameDefine.baseInfo.self.Grade = x.Value;
                             break;
-                        case E_RESOURCE_TYPE.Integral:
+                        case E_RESOURCE_TYPE.ResourceTypeIntegral:
                             GameDefine.baseInfo.self.Integral = x.Value;
                             break;
-                        case E_RESOURCE_TYPE.Picture:
+                        case E_RESOURCE_TYPE.ResourceTypeAvatar:
                             // The string fields are copied only when present, so a null Str never
                             // clears the avatar or nickname. Numeric types are always overwritten,
                             // zero included.
                             if(x.Str!=null)
                                 GameDefine.baseInfo.self.Avatar = x.Str;
                             break;
-                        case E_RESOURCE_TYPE.Name:
+                        case E_RESOURCE_TYPE.ResourceTypeName:
                             if (x.Str != null)
                                 GameDefine.baseInfo.self.NickName = x.Str;
                             break;
@@ -499,20 +499,20 @@ namespace TorvaTor.Network
             {
                 switch (message.Target)
                 {
-                    case E_UNIVERSAL_MSG_TARGET.Sender:
+                    case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetRequester:
                         switch (message.Result)
                         {
-                            case E_UNIVERSAL_RESULT.Success:
+                            case E_UNIVERSAL_RESULT.UniversalResultSuccess:
                                 UDebug.Log("获取道具" + message.SenderGainedProp.Type);
                                 break;
-                            case E_UNIVERSAL_RESULT.Failed:
+                            case E_UNIVERSAL_RESULT.UniversalResultFail:
                             // Undefined is treated the same as Failed.
-                            case E_UNIVERSAL_RESULT.Undefined:
+                            case E_UNIVERSAL_RESULT.UniversalResultErrorUnknow:
                                 UDebug.Log("发送碰撞信息失败");
                                 break;
                         }
                         break;
-                    case E_UNIVERSAL_MSG_TARGET.Receiver:
+                    case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetReceiver:
                         break;
                 }
                 if (GainPropEvent != null)
@@ -547,7 +547,7 @@ namespace TorvaTor.Network
                 E_REGIST_RESULT result = message.Result;
                 // Any result other than Success is only logged, and listeners are not called, so a
                 // screen waiting on this reply gets no failure callback.
-                if(result != E_REGIST_RESULT.Success)
+                if(result != E_REGIST_RESULT.RegistResultSuccess)
                 {
                     UDebug.Log("getCaptcha failed");
                     return;
@@ -621,9 +621,9 @@ namespace TorvaTor.Network
                 {
                     switch (message.Target)
                     {
-                        case E_UNIVERSAL_MSG_TARGET.Sender:
+                        case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetRequester:
                             break;
-                        case E_UNIVERSAL_MSG_TARGET.Receiver:
+                        case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetReceiver:
                             if (KillBlockEvent != null)
                             {
                                 UDebug.Log("干掉道具" + message.Owner);
@@ -709,7 +709,7 @@ namespace TorvaTor.Network
             {
                 switch (message.Result)
                 {
-                    case E_Login_RESULT.Success:
+                    case E_Login_RESULT.LoginResultSuccess:
                         GameDefine.baseInfo.self = message.PlayerInfo;
                         GameDefine.baseInfo.resUrl = message.ResourceUrl;
                         // The level table is keyed by the grade as a string, so grade 3 looks up
@@ -733,7 +733,7 @@ namespace TorvaTor.Network
                         }
                         UDebug.Log("login success   "+GameDefine.baseInfo.self.Id);
                         break;
-                    case E_Login_RESULT.FailedNotRegist:
+                    case E_Login_RESULT.LoginResultUnRegist:
                         UDebug.Log("login Failed Not Regist");
                         if (LoginEvent != null)
                         {
@@ -746,15 +746,15 @@ namespace TorvaTor.Network
                         break;
                     // Undefined is treated as a plain failure, and no message is passed to the
                     // listener.
-                    case E_Login_RESULT.Failed:
-                    case E_Login_RESULT.Undefined:
+                    case E_Login_RESULT.LoginResultFail:
+                    case E_Login_RESULT.LoginResultUnkown:
                         if (LoginFailEvent != null)
                         {
                             LoginFailEvent();
                         }
                         UDebug.LogError("login failed");
                         break;
-                    case E_Login_RESULT.Frozen:
+                    case E_Login_RESULT.LoginResultLock:
                         if (LoginLockEvent != null)
                         {
                             LoginLockEvent(message);
@@ -823,18 +823,18 @@ namespace TorvaTor.Network
             {
                 switch (message.Result)
                 {
-                    case E_UNIVERSAL_RESULT.Success:
+                    case E_UNIVERSAL_RESULT.UniversalResultSuccess:
                         GameDefine.baseInfo.competePair = message.CompetePair;
                         // When this player's Id is in neither slot, selfType keeps its value from
                         // an earlier match.
                         if (GameDefine.baseInfo.self.Id == message.CompetePair.Attacker.BaseInfo.Id)
                         {
-                            GameDefine.baseInfo.selfType = E_BATTLE_PLAYER_TYPE.Attacker;
+                            GameDefine.baseInfo.selfType = E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker;
                         }
                         else if (GameDefine.baseInfo.self.Id == message.CompetePair.Defender.BaseInfo.Id)
 
                         {
-                            GameDefine.baseInfo.selfType = E_BATTLE_PLAYER_TYPE.Defender;
+                            GameDefine.baseInfo.selfType = E_BATTLE_PLAYER_TYPE.BattlePlayerDefender;
                         }
                         if (MatchCompetitorEvent != null)
                         {
@@ -842,8 +842,8 @@ namespace TorvaTor.Network
                         }
                         break;
                     // A failed match is only logged, and MatchCompetitorEvent is not raised.
-                    case E_UNIVERSAL_RESULT.Failed:
-                    case E_UNIVERSAL_RESULT.Undefined:
+                    case E_UNIVERSAL_RESULT.UniversalResultFail:
+                    case E_UNIVERSAL_RESULT.UniversalResultErrorUnknow:
                         UDebug.Log("Match failed");
                         break;
                 }
@@ -912,20 +912,20 @@ namespace TorvaTor.Network
                 Loom.QueueOnMainThread(() => {
                     switch (message.Result)
                     {
-                        case E_NOTIFY_RESULT.GameEnding:
+                        case E_NOTIFY_RESULT.NotifyResultTargetOffline:
                             //调用对方退出对战逻辑
-                            var panel = UnitySingleton<UIManager>.Instance.dictPanel[(int)EnumPanelName.PanelBattleMain] as PanelBattleMain;
+                            var panel = UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PANEL_BATTLE_MAIN] as PanelBattleMain;
                             // The panel is opened before the countdown starts. If PanelBattleMain
                             // is not in dictPanel, the lookup throws and NotifyAlertEvent is not
                             // raised.
                             TorvaTor.UI.UIBaseCtrl.Instance.Open(panel);
                             panel.PlayEndGameCountdown();
                             break;
-                        case E_NOTIFY_RESULT.GameRestart:
+                        case E_NOTIFY_RESULT.NotifyResultOffline:
                             break;
-                        case E_NOTIFY_RESULT.GameStarting:
+                        case E_NOTIFY_RESULT.NotifyResultBattleCountDown:
                             break;
-                        case E_NOTIFY_RESULT.Undefined:
+                        case E_NOTIFY_RESULT.NotifyResultUnknow:
                             //未知，不做任何处理
                             break;
                     }
@@ -1042,13 +1042,13 @@ namespace TorvaTor.Network
             {
                 switch (message.Target)
                 {
-                    case E_UNIVERSAL_MSG_TARGET.Sender:
+                    case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetRequester:
                         if (RequesterStatusEvent != null)
                         {
                             RequesterStatusEvent(message.Result, message.ProcessResult);
                         }
                         break;
-                    case E_UNIVERSAL_MSG_TARGET.Receiver:
+                    case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetReceiver:
                         if (ReplierResultEvent != null)
                         {
                             ReplierResultEvent(message.ProcessResult, message.PlayerInfo);
@@ -1100,9 +1100,9 @@ namespace TorvaTor.Network
             {
                 switch (message.Target)
                 {
-                    case E_UNIVERSAL_MSG_TARGET.Sender:
+                    case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetRequester:
                         break;
-                    case E_UNIVERSAL_MSG_TARGET.Receiver:
+                    case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetReceiver:
                         if (RevengeReceiverEvent != null)
                         {
                             RevengeReceiverEvent(message.PlayerInfo);
@@ -1147,7 +1147,7 @@ namespace TorvaTor.Network
                 UDebug.Log("super login" + GameDefine.baseInfo.self.Id);
                 switch (message.Result)
                 {
-                    case E_UNIVERSAL_RESULT.Success:
+                    case E_UNIVERSAL_RESULT.UniversalResultSuccess:
                         // Unlike OnLogin, this does not reload the level config, so baseMissRound,
                         // addRate and hoodleVelocity keep their earlier values.
                         GameDefine.baseInfo.self = message.PlayerInfo;
@@ -1158,8 +1158,8 @@ namespace TorvaTor.Network
                         }
                         UDebug.Log("super login success" + GameDefine.baseInfo.self.Id);
                         break;
-                    case E_UNIVERSAL_RESULT.Failed:             
-                    case E_UNIVERSAL_RESULT.Undefined:
+                    case E_UNIVERSAL_RESULT.UniversalResultFail:             
+                    case E_UNIVERSAL_RESULT.UniversalResultErrorUnknow:
                         UDebug.LogError("login failed");
                         break;
                 }
@@ -1200,15 +1200,15 @@ namespace TorvaTor.Network
                     // isInBattle is cleared on the main thread before the delay, so battle logic
                     // stops before the results appear.
                     RuntimeGameDefine.isInBattle = false;
-                    if (message.Result == E_BATTLE_RESULT.Win)
+                    if (message.Result == E_BATTLE_RESULT.BattleResultWin)
                     {
                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.Win);
                     }
-                    else if (message.Result == E_BATTLE_RESULT.Lose)
+                    else if (message.Result == E_BATTLE_RESULT.BattleResultLose)
                     {
                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.Fail);
                     }
-                    else if (message.Result == E_BATTLE_RESULT.Draw)
+                    else if (message.Result == E_BATTLE_RESULT.BattleResultDogfall)
                     {
                         // A draw plays the same sound as a win.
                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.Win);
@@ -1222,7 +1222,7 @@ namespace TorvaTor.Network
                         {
                             SynCompeteResultEvent(message);
                         }
-                        var panel = UnitySingleton<UIManager>.Instance.dictPanel[(int)EnumPanelName.PanelSettlement] as PanelSettlement;
+                        var panel = UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PANEL_SETTLEMENT] as PanelSettlement;
                         TorvaTor.UI.UIBaseCtrl.Instance.Open(panel);
                         panel.SetCompeteResult(message);
                     });
@@ -1293,107 +1293,107 @@ namespace TorvaTor.Network
                 Loom.QueueOnMainThread(() => {
                     switch (message.Target)
                     {
-                        case E_UNIVERSAL_MSG_TARGET.Sender:
+                        case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetRequester:
                             switch (message.Result)
                             {
-                                case E_UNIVERSAL_RESULT.Success:
+                                case E_UNIVERSAL_RESULT.UniversalResultSuccess:
                                     break;
-                                case E_UNIVERSAL_RESULT.Failed:
-                                case E_UNIVERSAL_RESULT.Undefined:
+                                case E_UNIVERSAL_RESULT.UniversalResultFail:
+                                case E_UNIVERSAL_RESULT.UniversalResultErrorUnknow:
                                     UDebug.Log("发送碰撞信息失败");
                                     break;
                             }
                             break;
-                        case E_UNIVERSAL_MSG_TARGET.Receiver:
+                        case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetReceiver:
                             // Hit sounds play only on the Receiver side, where the opponent's hit
                             // is being reported. The Sender side only logs a failure.
                             switch (message.HitType)
                             {
-                                case E_HIT_TYPE.AttackBar_Wall:
+                                case E_HIT_TYPE.HitTypeAttackerAvatar:
                                     // Both branches play the same clip. No sound plays when
                                     // selfType is neither Attacker nor Defender.
-                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Attacker)
+                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
                                     {
                                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitAvatar);
                                     }
-                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Defender)
+                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerDefender)
                                     {
                                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitAvatar);
                                     }
                                     break;
-                                case E_HIT_TYPE.DefendBar_Wall:
-                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Attacker)
+                                case E_HIT_TYPE.HitTypeDefendereAvatar:
+                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
                                     {
                                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitAvatar);
                                     }
-                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Defender)
+                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerDefender)
                                     {
                                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitAvatar);
                                     }
                                     break;
                                 // This is the one hit case that plays its sound without checking
                                 // selfType.
-                                case E_HIT_TYPE.Ball_AttackBar:
+                                case E_HIT_TYPE.HitTypeAttackerPaddle:
                                     UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitPaddleOrWall);
                                     break;
-                                case E_HIT_TYPE.Ball_Bird:
-                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Attacker)
+                                case E_HIT_TYPE.HitTypeAttackerGem:
+                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
                                     {
                                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitBird);
                                     }
-                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Defender)
-                                    {
-                                        UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitBird);
-                                    }
-                                    break;
-                                case E_HIT_TYPE.Ball_Block:
-                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Attacker)
-                                    {
-                                        UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitBird);
-                                    }
-                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Defender)
+                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerDefender)
                                     {
                                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitBird);
                                     }
                                     break;
-                                case E_HIT_TYPE.Ball_Prop:
-                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Attacker)
+                                case E_HIT_TYPE.HitTypeDefendereGem:
+                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
+                                    {
+                                        UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitBird);
+                                    }
+                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerDefender)
+                                    {
+                                        UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitBird);
+                                    }
+                                    break;
+                                case E_HIT_TYPE.HitTypeAttackerProp:
+                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
                                     {
                                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitProp);
                                     }
-                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Defender)
+                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerDefender)
                                     {
                                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitProp);
                                     }
                                     break;
                                 // A ball hitting the defend bar plays the prop-hit clip, not the
                                 // paddle clip used for the attack bar.
-                                case E_HIT_TYPE.Ball_DefendBar:
-                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Attacker)
+                                case E_HIT_TYPE.HitTypeDefenderePaddle:
+                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
                                     {
                                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitProp);
                                     }
-                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Defender)
+                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerDefender)
                                     {
                                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitProp);
                                     }
                                     break;
-                                case E_HIT_TYPE.Ball_Wall_Horizontal:
-                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Attacker)
+                                case E_HIT_TYPE.HitTypeUnknown:
+                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
                                     {
                                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitPaddleOrWall);
                                     }
-                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Defender)
+                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerDefender)
                                     {
                                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitPaddleOrWall);
                                     }
                                     break;
-                                case E_HIT_TYPE.Ball_Wall_Vertical:
-                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Attacker)
+                                case E_HIT_TYPE.HitTypeEdge:
+                                    if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker)
                                     {
                                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitPaddleOrWall);
                                     }
-                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.Defender)
+                                    else if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerDefender)
                                     {
                                         UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitPaddleOrWall);
                                     }
@@ -1576,19 +1576,19 @@ namespace TorvaTor.Network
                 // prop to CompetitorUsePropEvent. UsePropEvent then runs for both.
                 switch (message.Target)
                 {
-                    case E_UNIVERSAL_MSG_TARGET.Sender:
+                    case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetRequester:
                         switch (message.Result)
                         {
-                            case E_UNIVERSAL_RESULT.Success:
+                            case E_UNIVERSAL_RESULT.UniversalResultSuccess:
                                 UDebug.Log("成功使用道具");
                                 break;
-                            case E_UNIVERSAL_RESULT.Failed:
-                            case E_UNIVERSAL_RESULT.Undefined:
+                            case E_UNIVERSAL_RESULT.UniversalResultFail:
+                            case E_UNIVERSAL_RESULT.UniversalResultErrorUnknow:
                                 UDebug.Log("使用道具不成功");
                                 break;
                         }
                         break;
-                    case E_UNIVERSAL_MSG_TARGET.Receiver:
+                    case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetReceiver:
                         if (CompetitorUsePropEvent != null)
                         {
                             CompetitorUsePropEvent(message.SenderUsedProp);
