@@ -125,7 +125,7 @@ public class HoodleController : MonoBehaviour
         // direction is zero.
         if (lastFrameRbVelocity == Vector2.zero)
         {
-            var randomDirection = (Vector2)-transform.position.normalized;
+            var randomDirection = (Vector2)(-transform.position.normalized);
             rb.velocity = RuntimeGameDefine.hoodleVelocity * randomDirection;
         }
         //时刻监控速度
