@@ -16,7 +16,20 @@ namespace MonoNet
     {
         public delegate void OnUdpReceivedFinishedDel(byte[] buffer);
 
-        public event EventHandler OnConnect;
+        private EventHandler onConnect;
+        private bool connectPending;
+        // A connect that completes before anyone subscribes (callers connect first, then
+        // subscribe) is announced to the first subscriber.
+        public event EventHandler OnConnect
+        {
+            add
+            {
+                bool announce;
+                lock (sync) { onConnect += value; announce = connectPending; connectPending = false; }
+                if (announce) value(this, EventArgs.Empty);
+            }
+            remove { lock (sync) { onConnect -= value; } }
+        }
         public event EventHandler OnSendFinished;
         public event EventHandler OnReceivedFinshed;
         public event EventHandler OnException;
@@ -61,7 +74,9 @@ namespace MonoNet
                 Fail(client, ex);
                 return;
             }
-            OnConnect?.Invoke(this, EventArgs.Empty);
+            EventHandler connected;
+            lock (sync) { connected = onConnect; connectPending = connected == null; }
+            connected?.Invoke(this, EventArgs.Empty);
             try
             {
                 byte[] header = new byte[HeaderLength];
