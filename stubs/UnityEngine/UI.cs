@@ -9,7 +9,6 @@ namespace UnityEngine.UI
     public struct UIVertex
     {
         public Vector3 position;
-        public Color color;
     }
 
     public class VertexHelper
@@ -36,8 +35,7 @@ namespace UnityEngine.UI
 
     public abstract class Graphic : UIBehaviour
     {
-        Color m_Color = Color.white;
-        public virtual Color color { get => m_Color; set { m_Color = value; SetVerticesDirty(); } }
+        public Color color { get; set; } = Color.white;
         // The mesh that the canvas would draw.
         public VertexHelper mesh { get; private set; } = new VertexHelper();
         public virtual void SetVerticesDirty()
@@ -87,7 +85,7 @@ namespace UnityEngine.UI
                 float a = Advance(c);
                 int s = vh.currentVertCount;
                 foreach (var p in new[] { new Vector3(x, fontSize), new Vector3(x + a, fontSize), new Vector3(x + a, 0), new Vector3(x, 0) })
-                    vh.AddVert(new UIVertex { position = p, color = color });
+                    vh.AddVert(new UIVertex { position = p });
                 vh.AddTriangle(s, s + 1, s + 2);
                 vh.AddTriangle(s + 2, s + 3, s);
                 x += a;

@@ -347,7 +347,7 @@ namespace UnityEngine
                             if (f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false) || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true))) continue;
                             Type ft = f.FieldType;
                             object v = f.GetValue(c);
-                            Type et = ft.IsArray ? ft.GetElementType() : ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null;
+                            Type et = ft.IsArray && ft.GetArrayRank() == 1 ? ft.GetElementType() : ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) ? ft.GetGenericArguments()[0] : null;
                             if (typeof(Object).IsAssignableFrom(ft)) { if ((Object)v == null) f.SetValue(c, Blank(ft, f.Name, c, depth)); }
                             else if (v is IList list && et != null && typeof(Object).IsAssignableFrom(et))
                                 for (int i = 0; i < list.Count; i++) if ((Object)list[i] == null) list[i] = Blank(et, f.Name + "_" + i, c, depth);
