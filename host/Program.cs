@@ -16,7 +16,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
 
-static class Program
+public static class Program
 {
     const float Frame = 1 / 60f;
     static readonly ConcurrentQueue<string> commands = new ConcurrentQueue<string>();
@@ -39,25 +39,7 @@ static class Program
             }
         }
 
-        int colon = server.LastIndexOf(':');
-        GameDefine.serverIp = UConfig.serverIp = colon < 0 ? server : server.Substring(0, colon);
-        GameDefine.serverPort = UConfig.serverPort = colon < 0 ? "8001" : server.Substring(colon + 1);
-        GameDefine.udpBindPort = udpPort;
-        string resources = Path.Combine(AppContext.BaseDirectory, "Resources");
-        string config(string name) => "file://" + Path.Combine(resources, "ConfigData", name + ".json");
-        GameDefine.RemoteUrl.configUrl = "file://" + Path.Combine(resources, "ConfigData");
-        GameDefine.RemoteUrl.gameConfigUrl = config("GameConfig");
-        GameDefine.RemoteUrl.propConfigUrl = config("PropConfig");
-        GameDefine.RemoteUrl.levelConfigUrl = config("LevelConfig");
-        GameDefine.RemoteUrl.blockConfigUrl = config("BlockConfig");
-        GameDefine.RemoteUrl.audioConfigUrl = config("AudioConfig");
-        GameDefine.RemoteUrl.playTipConfigUrl = config("PlayTipConfig");
-        GameDefine.RemoteUrl.detailConfigUrl = config("DetailConfig");
-        EngineHost.ResourcesRoot = resources;
-        EngineHost.PersistentDataPath = Path.Combine(AppContext.BaseDirectory, "data-" + udpPort);
-        Directory.CreateDirectory(EngineHost.PersistentDataPath);
-        EngineHost.BundleIdentifier = bundle;
-
+        Configure(server, bundle, udpPort);
         Layout.Register();
         new Thread(() => { string line; while ((line = Console.ReadLine()) != null) commands.Enqueue(line); }) { IsBackground = true }.Start();
         SceneManager.LoadScene(scene);
@@ -80,6 +62,29 @@ static class Program
         return 0;
     }
 
+    // Points the game at this machine: the server, the shipped config tables, the bundle id, the UDP port.
+    public static void Configure(string server, string bundle, string udpPort)
+    {
+        int colon = server.LastIndexOf(':');
+        GameDefine.serverIp = UConfig.serverIp = colon < 0 ? server : server.Substring(0, colon);
+        GameDefine.serverPort = UConfig.serverPort = colon < 0 ? "8001" : server.Substring(colon + 1);
+        GameDefine.udpBindPort = udpPort;
+        string resources = Path.Combine(AppContext.BaseDirectory, "Resources");
+        string config(string name) => "file://" + Path.Combine(resources, "ConfigData", name + ".json");
+        GameDefine.RemoteUrl.configUrl = "file://" + Path.Combine(resources, "ConfigData");
+        GameDefine.RemoteUrl.gameConfigUrl = config("GameConfig");
+        GameDefine.RemoteUrl.propConfigUrl = config("PropConfig");
+        GameDefine.RemoteUrl.levelConfigUrl = config("LevelConfig");
+        GameDefine.RemoteUrl.blockConfigUrl = config("BlockConfig");
+        GameDefine.RemoteUrl.audioConfigUrl = config("AudioConfig");
+        GameDefine.RemoteUrl.playTipConfigUrl = config("PlayTipConfig");
+        GameDefine.RemoteUrl.detailConfigUrl = config("DetailConfig");
+        EngineHost.ResourcesRoot = resources;
+        EngineHost.PersistentDataPath = Path.Combine(AppContext.BaseDirectory, "data-" + udpPort);
+        Directory.CreateDirectory(EngineHost.PersistentDataPath);
+        EngineHost.BundleIdentifier = bundle;
+    }
+
     static readonly HashSet<string> tables = new HashSet<string>();
 
     // The config tables (GameDefine.dict*) as they arrive.
@@ -91,7 +96,7 @@ static class Program
     }
 
     // One command; returns the number of frames to run before the next one.
-    static int Run(string line)
+    public static int Run(string line)
     {
         string[] p = line.Split(' ', 3, StringSplitOptions.RemoveEmptyEntries);
         if (p.Length == 0) return 0;
