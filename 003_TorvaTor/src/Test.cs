@@ -16,12 +16,14 @@ public class Test : MonoBehaviour
         if (Input.GetKeyUp(KeyCode.A))
         {
             PanelTip.Instance.SetTip("testetsteee", "yes", "cancel",ClickYes,ClickNo);
+            TorvaTor.UI.UIBaseCtrl.Instance.Open(PanelTip.Instance);
         }
 
         // Not an else-if: releasing both keys in one frame makes both calls, B's last.
         if (Input.GetKeyUp(KeyCode.B))
         {
             PanelTip.Instance.SetTip("wwewewewe", "yes2", "cancel2", ClickYes2, ClickNo2);
+            TorvaTor.UI.UIBaseCtrl.Instance.Open(PanelTip.Instance);
         }
     }
 
