@@ -84,6 +84,9 @@ static class Layout
                 if (Overlays.Contains(name)) root.GetComponent<PanelBase>().layerType = PanelLayerType.Top;
                 if (name == "PanelLogin") Near(root, "toggleBoy", true).GetComponent<Toggle>().isOn = true;
                 if (name == "PanelMatch") Near(root, "countdown", true).GetComponent<CountDown>().startNum = 30;
+                // A scroll view's viewport fills its view, pivot at the top left (ScrollContent's rows hang from its top).
+                if (name == "PanelMain") foreach (GameObject v in All(root).Where(g => g.name == "Viewport"))
+                    { var r = (RectTransform)v.transform; r.anchorMin = Vector2.zero; r.anchorMax = Vector2.one; r.pivot = new Vector2(0, 1); }
                 return root;
             });
         }
@@ -111,6 +114,8 @@ static class Layout
             for (int r = 0; r < 3; r++)
                 for (int c = 0; c < 8; c++)
                 {
+                    // The avatar stands in rows 1-2 of columns 3-4: those columns hold a gem in row 0 only.
+                    if (r > 0 && (c == 3 || c == 4)) continue;
                     GameObject gem = Node(field, $"gem_{r}_{c}:GemController,BoxCollider2D", false);
                     Place(gem, GameDefine.ObjectLayer.Gem, (c - 3.5f) * 1.1f, 5 + r, 1, 1);
                     Node(gem, "sprite:SpriteRenderer", false);
@@ -118,7 +123,7 @@ static class Layout
                     field.GetComponent<BattlefieldController>().blocks[r, c] = gem.GetComponent<GemController>();
                 }
             Place(Node(field, "Paddle:BoxCollider2D,SpriteRenderer", false), GameDefine.ObjectLayer.Paddle, 0, 3.5f, GameDefine.lengthPaddle, 0.3f);
-            Place(Node(field, "Avatar:SpriteRenderer,BoxCollider2D", false), GameDefine.ObjectLayer.Avatar, 0, 8.2f, 2.19f, 2.19f);
+            Place(Node(field, "Avatar:SpriteRenderer,BoxCollider2D", false), GameDefine.ObjectLayer.Avatar, 0, 6.5f, 2.19f, 2.19f);
         }
         roots.Add(map);
         Finish(roots.ToArray());

@@ -37,7 +37,7 @@ public class NetworkTests
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         string port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
-        UNetwork network = Singleton<UNetwork>.Instance;
+        var network = new UNetwork();
         network.ConnectToServer("127.0.0.1", port);
         using TcpClient server = listener.AcceptTcpClient();
         NetworkStream stream = server.GetStream();
