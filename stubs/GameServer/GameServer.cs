@@ -74,9 +74,11 @@ static class GameServer
     static readonly SortedDictionary<int, int> Levels = new SortedDictionary<int, int>();
     static string[] Boys, Girls;
     static UdpClient Udp;
-    static int UdpPort, NextId = 10000, NextAi = 900000, NextGrid, SessionSeq;
+    static int UdpPort, NextId = 10000, NextAi = 900000, NextGrid, SessionSeq, AiWait = 3;
     static long BattleSeq;
     static string AvatarDir, ResUrl;
+    // A 16 x 16 PNG that every account without its own photo gets as its avatar.
+    const string DefaultAvatar = "avatar.png", AvatarPng = "iVBORw0KGgoAAAANSUhEUgAAABAAAAAQCAIAAACQkWg2AAAAFklEQVR42mM4UaFBEmIY1TCqYfhqAAADaGgQ4a3ZQQAAAABJRU5ErkJggg==";
 
     // The request class of id MsgIdNAME is C2S_NAME, or C2S_NAME without its group (Battle, Player, World).
     static readonly Dictionary<E_MSG_ID, MessageParser> In = Enum.GetValues<E_MSG_ID>()
@@ -93,6 +95,7 @@ static class GameServer
         LoadData(data);
         AvatarDir = Path.Combine(Path.GetTempPath(), "hoodle-avatars");
         Directory.CreateDirectory(AvatarDir);
+        File.WriteAllBytes(Path.Combine(AvatarDir, DefaultAvatar), Convert.FromBase64String(AvatarPng));
         ResUrl = new Uri(AvatarDir + "/").AbsoluteUri;
         var tcp = new TcpListener(IPAddress.Loopback, port);
         tcp.Start();
@@ -414,7 +417,7 @@ static class GameServer
     static Account NewAccount(string key, string name, E_GENDER gender, string avatar) => Accounts[key] = new Account
     {
         Key = key,
-        Info = new PlayerInfo { Id = ++NextId, NickName = name, Avatar = avatar, Gender = gender, Grade = Level(0), Gold = 100, Diamond = 10 },
+        Info = new PlayerInfo { Id = ++NextId, NickName = name, Avatar = avatar.Length > 0 ? avatar : DefaultAvatar, Gender = gender, Grade = Level(0), Gold = 100, Diamond = 10 },
     };
 
     static void Flush(Session s)
@@ -477,7 +480,7 @@ static class GameServer
         }
         Waiting.Add(s);
         int ticket = ++s.Ticket;
-        After(3, () =>
+        After(AiWait, () =>
         {
             if (s.Ticket == ticket && Waiting.Contains(s))
                 StartBattle(BattleTypeMatchAi, s, s.Acc, null, NewAi(s.Acc));
@@ -493,7 +496,7 @@ static class GameServer
             AiRate = R.Next(30, 71),
             Info = new PlayerInfo
             {
-                Id = ++NextAi, NickName = Pick(boy, "AI " + NextAi), Avatar = "", Gender = boy ? GenderMale : GenderFemale,
+                Id = ++NextAi, NickName = Pick(boy, "AI " + NextAi), Avatar = DefaultAvatar, Gender = boy ? GenderMale : GenderFemale,
                 Integral = integral, Grade = Level(integral), Gold = R.Next(50, 500), Charm = R.Next(0, 100),
             },
         };
@@ -509,12 +512,13 @@ static class GameServer
         NetInfo = new PlayerNetInfo { WanIp = s?.WanIp ?? "", LanIp = s?.LanIp ?? "", UdpPort = s?.Udp?.Port ?? 0 },
     };
 
-    // A 3 x 8 board and the refill list that the client draws from, in order, as gems are cleared.
+    // A 3 x 8 board (the avatar takes rows 1-2 of columns 3-4) and the refill list that the client
+    // draws from, in order, as gems are cleared.
     static Map NewMap()
     {
         var map = new Map();
         for (int i = 0; i < 24; i++)
-            map.CurGridList.Add(new Grid { Id = ++NextGrid, Pos = new GridPos { Row = i / 8, Col = i % 8 }, BlockId = RandomBlock() });
+            if (i < 8 || i % 8 < 3 || i % 8 > 4) map.CurGridList.Add(new Grid { Id = ++NextGrid, Pos = new GridPos { Row = i / 8, Col = i % 8 }, BlockId = RandomBlock() });
         for (int i = 0; i < 100; i++)
             map.RemainGridList.Add(new Grid { Id = ++NextGrid, BlockId = RandomBlock() });
         return map;
@@ -751,12 +755,14 @@ static class GameServer
             acc.LastAlert = r;
             foreach (var s in Sessions.Where(x => x.Acc == acc).ToList()) Send(s, MsgIdNotifyAlert, new S2C_NotifyAlert { Result = r });
         }
+        else if (w.Length == 2 && w[0] == "aiwait" && int.TryParse(w[1], out var wait))
+            Console.WriteLine("AI opponents after " + (AiWait = wait) + " s");
         else if (acc != null && w[0] == "lock" && int.TryParse(w[2], out var secs))
         {
             acc.LockedUntil = DateTime.Now.AddSeconds(secs);
             Console.WriteLine("account " + acc.Key + " locked for " + secs + " s");
         }
         else if (w.Length > 0)
-            Console.WriteLine("commands: notice TEXT | alert ACCOUNT RESULT | lock ACCOUNT SECONDS");
+            Console.WriteLine("commands: notice TEXT | alert ACCOUNT RESULT | lock ACCOUNT SECONDS | aiwait SECONDS");
     }
 }
