@@ -19,7 +19,10 @@ using Object = UnityEngine.Object;
 public static class Program
 {
     const float Frame = 1 / 60f;
-    static readonly ConcurrentQueue<string> commands = new ConcurrentQueue<string>();
+    // Each line with the frame count at its arrival: it is handed in once a whole frame has run
+    // since, so what the game had queued when its output was read (e.g. the check on connect) runs first.
+    static readonly ConcurrentQueue<(string line, long frame)> commands = new ConcurrentQueue<(string, long)>();
+    static long frames;
 
     static int Main(string[] args)
     {
@@ -41,20 +44,19 @@ public static class Program
 
         Configure(server, bundle, udpPort);
         Layout.Register();
-        new Thread(() => { string line; while ((line = Console.ReadLine()) != null) commands.Enqueue(line); }) { IsBackground = true }.Start();
+        new Thread(() => { string line; while ((line = Console.ReadLine()) != null) commands.Enqueue((line, Interlocked.Read(ref frames))); }) { IsBackground = true }.Start();
         SceneManager.LoadScene(scene);
 
         var clock = Stopwatch.StartNew();
-        long frames = 0;
         int waitFrames = 0;
         while (!EngineHost.QuitRequested)
         {
             if (waitFrames > 0) waitFrames--;
-            else if (commands.TryDequeue(out string line)) waitFrames = Run(line.Trim());
+            else if (commands.TryPeek(out var c) && frames > c.frame + 1 && commands.TryDequeue(out c)) waitFrames = Run(c.line.Trim());
             try { EngineHost.Step(Frame); }
             catch (Exception e) { Console.WriteLine(e); }
             if (tables.Count < 7) ReportTables();
-            long ahead = ++frames * 1000 / 60 - clock.ElapsedMilliseconds;
+            long ahead = Interlocked.Increment(ref frames) * 1000 / 60 - clock.ElapsedMilliseconds;
             if (ahead > 0) Thread.Sleep((int)ahead);
         }
         Console.Out.Flush();

@@ -24,7 +24,7 @@ public class AI : Singleton<AI>
         float rValue = lastFiveWinRate * 0.01f;
 
         // Each outer band gets half of the remaining probability; at a 60% win rate p is 0.2,
-        // giving bands of 0.2, 0.2 and 0.6.
+        // giving bands of 0.2, 0.6 and 0.2.
         float p = (1 - rValue) * 0.5f;
 
         // set range of miss round
@@ -39,7 +39,7 @@ public class AI : Singleton<AI>
         {
             compareValue = baseValue - 1;
         }
-        else if (randomValue >= r1 && randomValue < r1 + r3)
+        else if (randomValue >= r1 && randomValue < r1 + r2)
         {
             compareValue = baseValue;
         }

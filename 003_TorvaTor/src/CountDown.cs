@@ -63,7 +63,8 @@ public class CountDown : MonoBehaviour
     // How long it has been since we last changed a frame
     private float mDelta = 0f;
 
-    void Start()
+    // In Awake, so a PlayReverse that runs before the first frame is not reset to startNum.
+    void Awake()
     {
         mCurFrame = startNum;
     }

@@ -460,7 +460,7 @@ public class GameController : UnitySingleton<GameController>
         newHoodle.ballId = newBall.Id;
         newHoodle.ball = newBall;
         newHoodle.initDirecttion = initDirect;
-        if (GameDefine.baseInfo.isAI && hoodleControllerDict.Count == 0)
+        if (hoodleControllerDict.Count == 0)
         {
             newHoodle.isMainBall = true;
         }
@@ -492,6 +492,7 @@ public class GameController : UnitySingleton<GameController>
                 var controller = hoodleControllerDict[ballId];
                 if (!controller.isMainBall)
                 {
+                    ballList.Remove(controller.ball);
                     controller.Destroy();
                     hoodleControllerDict.Remove(ballId);
                 }

@@ -12,7 +12,8 @@ public class NetworkManager : MonoBehaviour
 
     void Awake()
     {
-        InitNetwork();
+        // The auto-login's reply reads the level table, so connect once the tables are in.
+        UnitySingleton<GameController>.Instance.EventConfigInited += InitNetwork;
     }
 
     void OnApplicationFocus(bool isFocus)

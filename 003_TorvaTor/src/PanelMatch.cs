@@ -84,6 +84,7 @@ public class PanelMatch : PanelBase {
 
     void OnCountdownfinished()
     {
+        MsgSend.SendCancelMatch();
         PanelBase panel = UnitySingleton<UIManager>.Instance.dictPanel[6] as PanelBase;
         UIBaseCtrl.Instance.Open(panel);
     }

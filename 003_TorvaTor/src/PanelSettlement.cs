@@ -137,10 +137,9 @@ public class PanelSettlement : PanelBase
     private void OnOpen()
     {
         UDebug.Log("on open");
-        // Random.Range with ints excludes the upper bound, so for a count of 5 the keys are "1" to
-        // "4" and the last tip is never picked; this assumes the keys are "1" to "n".
+        // Random.Range with ints excludes the upper bound; the keys are "1" to "n".
         int length = GameDefine.dictPlayTipConfig.Count;
-        float tempNum = Random.Range(1, length);
+        float tempNum = Random.Range(1, length + 1);
         string _key = Mathf.FloorToInt(tempNum).ToString();
         string _content =  GameDefine.dictPlayTipConfig[_key].tip;
         SetTips(_content);

@@ -130,6 +130,9 @@ public class PropManager : Singleton<PropManager>
     /// <param name="type"></param>
     public void EndPropEffect(E_PROP_TYPE type, bool isSelf = true)
     {
+        // The ended prop leaves its side's using list, so the exclusion check lets the type in again.
+        List<Prop> usingList = isSelf ? RuntimeGameDefine.usingPropList : RuntimeGameDefine.competitorUsingPropList;
+        usingList.Remove(usingList.Find(p => p.Type == type));
         PropOperation operation = null;
         switch (type)
         {

@@ -42,14 +42,13 @@ public class ResultUI : MonoBehaviour {
         txtAddedExp.text = string.Format("+{0}", addedExp);
         txtDistrictRank.text = districtRank.ToString();
         txtFriendRank.text =friendRank.ToString();
-        // Both branches set the up arrow, so the sign of the change does not affect the icon.
         if (deltaDistrictRank >= 0)
         {
 			districtArrow.sprite =  UnitySingleton<SpriteMgr>.Instance.upArrow;
         }
         else
         {
-			districtArrow.sprite =  UnitySingleton<SpriteMgr>.Instance.upArrow;
+			districtArrow.sprite =  UnitySingleton<SpriteMgr>.Instance.downArrow;
         }
         if (deltaFriendRank >= 0)
         {
@@ -57,7 +56,7 @@ public class ResultUI : MonoBehaviour {
         }
         else
         {
-			friendArrow.sprite = UnitySingleton<SpriteMgr>.Instance.upArrow;
+			friendArrow.sprite = UnitySingleton<SpriteMgr>.Instance.downArrow;
         }
     }
 

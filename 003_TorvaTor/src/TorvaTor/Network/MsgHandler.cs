@@ -356,6 +356,8 @@ namespace TorvaTor.Network
 
             private static void OnEffectEnd(S2C_EffectEnd message)
             {
+                // Ending an effect touches the balls and the paddle, so it runs on the main thread.
+                Loom.QueueOnMainThread(() => {
                 // Each ended effect is ended on this client's own side when PlayerType matches
                 // selfType, and on the opponent's side otherwise.
                 if (message.PlayerType == GameDefine.baseInfo.selfType)
@@ -377,6 +379,7 @@ namespace TorvaTor.Network
                 {
                     EffectEndEvent(message);
                 }
+                });
             }
         }
         #endregion
