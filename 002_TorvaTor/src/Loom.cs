@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// Runs actions queued from socket threads on the main thread, in its Update. The first call
 /// makes the "Loom" GameObject (kept across scene loads); that call comes from the main thread
-/// (UNetwork.RegistInitEvent, from NetworkManager.Awake).
+/// (UNetwork.RegistInitEvent, from NetworkManager.InitNetwork).
 /// </summary>
 public class Loom : MonoBehaviour
 {

@@ -192,6 +192,7 @@ public class MainScreenTests
             Assert.Equal("s13800000000", Prefs(udpB)["account"]);
             b.Type("click " + Main + "/settingButton", "wait 0.3", "click " + Set + "/contentback/quitButton");
             b.WaitFor("退出登录结果UniversalResultSuccess");
+            b.Screen(); // the reply's handling on the main thread has run
             Assert.Empty(Prefs(udpB).Keys.Intersect(saved));
         }
         int from = server.Output.Length;

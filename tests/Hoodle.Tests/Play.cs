@@ -61,13 +61,17 @@ public sealed class Proc : IDisposable
         process.WaitForExit(5000);
     }
 
+    // A free port with no host data folder left from an earlier run, so a host on it is a fresh install.
     public static int FreePort()
     {
-        var l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
+        while (true)
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            if (!Directory.Exists(Path.Combine(Root, "host", Build, "data-" + port))) return port;
+        }
     }
 
     public static Proc Server(out int port)
