@@ -822,7 +822,7 @@ public class PanelLogin : PanelBase
             switch (registResult.Result)
             {
                 case E_REGIST_RESULT.RegistResultSuccess:
-                    //重复注册
+                    //注册成功
                     break;
 
                 default:
