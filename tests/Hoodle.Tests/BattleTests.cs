@@ -19,10 +19,7 @@ public class BattleTests
 
     static void Login(Proc host)
     {
-        host.WaitFor("connected");
-        host.Type("click Canvas/PanelLogin(Clone)/loginback/customLoginButton", "type Canvas/PanelLogin(Clone)/phonePanel/phoneNumInputField 13800000000",
-            "click Canvas/PanelLogin(Clone)/phonePanel/getCodeButton");
-        host.WaitFor("login success");
+        host.LogIn();
         Until(host, "Canvas", s => s.Contains(Main));
     }
 

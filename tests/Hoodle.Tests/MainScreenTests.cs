@@ -18,16 +18,6 @@ public class MainScreenTests
     const string Main = "Canvas/PanelMain(Clone)", Set = "Canvas/PanelSetting(Clone)", Login = "Canvas/PanelLogin(Clone)";
     const string Music = Set + "/contentback/musicButton", Sound = Set + "/contentback/soundButton";
 
-    // Logs the test account in (no code needed), unless the start has logged in already.
-    static void LogIn(Proc host)
-    {
-        int from = host.WaitFor("connected");
-        host.Type("wait 2", "click " + Login + "/loginback/customLoginButton",
-            "type " + Login + "/phonePanel/phoneNumInputField 13800000000", "click " + Login + "/phonePanel/getCodeButton");
-        host.WaitFor("login success", from);
-        host.Type("wait 1");
-    }
-
     static string Resource(string path) => File.ReadAllText(Path.Combine(Proc.Root, "003_TorvaTor", "Resources", path));
 
     static string Data(int udp) => Path.Combine(Proc.Root, "host",
@@ -60,7 +50,7 @@ public class MainScreenTests
         using Proc server = Proc.Server(out int port);
         int udp = Proc.FreePort();
         using Proc host = Proc.Host(port, udp);
-        LogIn(host);
+        host.LogIn();
         string log = server.Output, name = Regex.Match(log, "S2C_Login .*?\"nickName\": \"([^\"]+)\"").Groups[1].Value;
         string main = host.Screen(Main);
         Assert.Contains($"nameText text=\"{name}\"", main);
@@ -116,7 +106,7 @@ public class MainScreenTests
     {
         using Proc server = Proc.Server(out int port);
         using Proc host = Proc.Host(port, Proc.FreePort());
-        LogIn(host);
+        host.LogIn();
         host.Type("click " + Main + "/settingButton", "wait 0.3");
         Assert.Equal("音乐(开)音效(开)", Titles(host));
         host.Type("click " + Music, "click " + Sound);
@@ -156,13 +146,13 @@ public class MainScreenTests
         int udp = Proc.FreePort();
         using (Proc host = Proc.Host(port, udp))
         {
-            LogIn(host);
+            host.LogIn();
             host.Type("click " + Main + "/settingButton", "wait 0.3", "click " + Music, "click " + Sound, "click " + Sound);
             Assert.Equal("音乐(关)音效(开)", Titles(host));
         }
         using (Proc host = Proc.Host(port, udp))
         {
-            LogIn(host);
+            host.LogIn();
             host.Type("click " + Main + "/settingButton", "wait 0.3");
             Assert.Equal("音乐(关)音效(开)", Titles(host));
             host.Type("click " + Music, "click " + Sound);
@@ -181,8 +171,8 @@ public class MainScreenTests
         using (Proc a = Proc.Host(port, udpA))
         using (Proc b = Proc.Host(port, udpB))
         {
-            LogIn(a);
-            LogIn(b);
+            a.LogIn();
+            b.LogIn();
             a.Type("click " + Main + "/settingButton", "wait 0.3", "click " + Set + "/contentback/quitButton");
             a.WaitFor("退出登录结果UniversalResultFail");
             a.Type("wait 0.3");

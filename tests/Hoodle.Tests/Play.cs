@@ -86,6 +86,16 @@ public sealed class Proc : IDisposable
     public static Proc Host(int serverPort, int udpPort, string extra = "") =>
         new Proc("host", "Host.dll", "--server 127.0.0.1:" + serverPort + " --udp-port " + udpPort + " " + extra);
 
+    // Logs in a phone account that needs no code (the test and star accounts); the main panel has then started.
+    public void LogIn(string phone = "13800000000")
+    {
+        int from = WaitFor("connected");
+        Type("wait 0.5", "click Canvas/PanelLogin(Clone)/loginback/customLoginButton",
+            "type Canvas/PanelLogin(Clone)/phonePanel/phoneNumInputField " + phone, "click Canvas/PanelLogin(Clone)/phonePanel/getCodeButton");
+        WaitFor("login success", from);
+        Type("wait 1");
+    }
+
     // Types the commands, then `show` of PATH; returns the screen lines printed by that show.
     public string Screen(string path = "Canvas")
     {

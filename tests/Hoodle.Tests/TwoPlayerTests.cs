@@ -11,15 +11,6 @@ public class TwoPlayerTests
 {
     const string Test = "13800000000", Star = "13900000001", Start = "click Canvas/PanelMain(Clone)/startButton";
 
-    static void Login(Proc host, string phone)
-    {
-        host.WaitFor("connected");
-        host.Type("click Canvas/PanelLogin(Clone)/loginback/customLoginButton", "type Canvas/PanelLogin(Clone)/phonePanel/phoneNumInputField " + phone,
-            "click Canvas/PanelLogin(Clone)/phonePanel/getCodeButton");
-        host.WaitFor("login success");
-        host.Type("wait 0.5");   // the main panel opens and starts (its buttons get their listeners)
-    }
-
     // The screen at path once it holds text (or the last one after 10 s).
     static string Until(Proc host, string path, string text)
     {
@@ -31,8 +22,8 @@ public class TwoPlayerTests
     // a waits first, so a attacks; returns once both started and a's ball is moving.
     static void Battle(Proc server, Proc a, Proc b)
     {
-        Login(a, Test);
-        Login(b, Star);
+        a.LogIn(Test);
+        b.LogIn(Star);
         a.Type(Start);
         server.WaitFor("C2S_MatchCompetitor");
         b.Type(Start);
@@ -97,7 +88,7 @@ public class TwoPlayerTests
         try
         {
             using Proc host = Proc.Host(port, Proc.FreePort());
-            Login(host, "13900000002");
+            host.LogIn("13900000002");
             foreach (string[] how in new[] { new[] { "click Canvas/PanelTip(Clone)/objOperation/btnYes" },
                 new[] { "click Canvas/PanelTip(Clone)/objOperation/btnNo" }, new[] { "focus off", "focus on" } })
             {
