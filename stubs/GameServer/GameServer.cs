@@ -536,6 +536,7 @@ static class GameServer
         b.P[0] = a; b.P[1] = d; b.S[0] = sa; b.S[1] = sd;
         var pair = new CompeteGroup { Attacker = BattleInfo(a, sa), Defender = BattleInfo(d, sd), AttackerMap = NewMap(), DefenderMap = NewMap() };
         if (sa != null && sd != null) { a.Friends.Add(d.Info.Id); d.Friends.Add(a.Info.Id); }
+        Console.WriteLine("battle " + b.Id + ": " + new[] { pair.AttackerMap, pair.DefenderMap }.Sum(m => m.CurGridList.Count(g => PropBlocks.Contains(g.BlockId))) + " prop gems");
         foreach (var s in b.S.Where(x => x != null))
         {
             Waiting.Remove(s);
@@ -720,7 +721,13 @@ static class GameServer
         {
             Target = Them, Result = RevengeResultTargetSuccess, ProcessResult = m.ProcessResult, PlayerInfo = t.Acc.Info,
         });
-        if (m.ProcessResult == E_PROCESS_RESULT.ProcessResultAgree) StartBattle(BattleTypeRevenge, r, r.Acc, t, t.Acc);
+        if (m.ProcessResult != E_PROCESS_RESULT.ProcessResultAgree) return;
+        // Both clients first run RevengeUI's 5 s ready countdown, which resets the board; the battle data comes after it.
+        int tr = ++r.Ticket, tt = ++t.Ticket;
+        After(6, () =>
+        {
+            if (r.Ticket == tr && t.Ticket == tt) StartBattle(BattleTypeRevenge, r, r.Acc, t, t.Acc);
+        });
     }
 
     // Either side may cancel: the requester withdraws, or the asked player closes the request.

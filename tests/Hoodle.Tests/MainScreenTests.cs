@@ -93,6 +93,15 @@ public class MainScreenTests
         host.Type("wait 0.3");
         Assert.Contains(Main + "/newMessageImage", host.Screen(Main));
 
+        // Avatar and message buttons open the player's own page through the Android bridge, with the login key.
+        string id = Regex.Match(log, "S2C_Login .*?\"id\": (\\d+)").Groups[1].Value;
+        host.Type("click " + Main + "/avatarButton", "click " + Main + "/socialButton", "wait 0.3");
+        Assert.DoesNotContain("newMessageImage", host.Screen(Main));
+        var urls = Regex.Matches(host.Output, @"Call showWebView\(\S+, (\S+)\)").Select(m => m.Groups[1].Value).ToList();
+        Assert.Equal(2, urls.Count);
+        Assert.Matches($"^{Regex.Escape(PanelMain.USER_DETAIL_URLPATH)}\\?uid={id}&key=[0-9a-f]{{32}}&targetId={id}$", urls[0]);
+        Assert.Equal(urls[0] + "#/message", urls[1]);
+
         foreach (string button in new[] { "activityButton", "mallButton" })
         {
             host.Type("click " + Main + "/" + button, "wait 0.2");

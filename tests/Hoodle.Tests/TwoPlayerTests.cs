@@ -1,6 +1,7 @@
 // J15 to J17 through the server stand-in and two hosts; in-process: which side a player is, the
 // mirror of the attacker's ball on the defender, the revenge states of RevengeUI and PanelSettlement.
 using System.Reflection;
+using System.Text.RegularExpressions;
 using TorvaTor;
 using UnityEngine;
 using Xunit;
@@ -75,10 +76,16 @@ public class TwoPlayerTests
         a.Type("click Canvas/PanelSettlement(Clone)/revenge/objRevengeNotice/btnAccept");
         Assert.Contains("准备战斗", Until(a, "Canvas/PanelSettlement(Clone)/revenge", "准备战斗"));
         Assert.Contains("对方已应战", Until(b, "Canvas/PanelSettlement(Clone)/revenge", "对方已应战"));
-        b.WaitFor("I'm Attacker", fromB);
-        a.WaitFor("I'm Defender", fromA);
         Assert.Contains("matchedUI/competitor", Until(a, "Canvas", "PanelMatch"));
         Assert.Contains("matchedUI/competitor", Until(b, "Canvas", "PanelMatch"));
+        b.WaitFor("I'm Attacker", fromB);
+        a.WaitFor("I'm Defender", fromA);
+        // The rematch's board, filled after the ready countdown reset it, shows every prop gem that its CreateBattle sent.
+        string sent = Regex.Match(server.Output.Substring(server.WaitFor("C2S_ReplyRevenge")), @"(\d+) prop gems").Groups[1].Value;
+        a.Type("wait 1");
+        b.Type("wait 1");
+        foreach (Proc p in new[] { a, b })
+            Assert.Equal(sent, Regex.Matches(p.Screen("Map"), @"/propEffect\(Clone\)\r?$", RegexOptions.Multiline).Count.ToString());
     }
 
     [Fact]
