@@ -74,9 +74,9 @@ public class AsyncImageDownload : UnitySingleton<AsyncImageDownload>
 
         Texture2D texture = www.texture;
 
-        // Responses whose text contains "Gif" are neither saved nor shown, so the placeholder
-        // stays.
-        if (!www.text.Contains("Gif"))
+        // Failed downloads and responses whose text contains "Gif" are neither saved nor shown,
+        // so the placeholder stays and a later call downloads again.
+        if (www.error == null && !www.text.Contains("Gif"))
         {
             byte[] bytes = texture.EncodeToPNG();
             File.WriteAllBytes(path + url.GetHashCode(), bytes);

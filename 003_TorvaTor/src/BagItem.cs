@@ -54,15 +54,16 @@ public class BagItem : MonoBehaviour {
 
     private void OnClickBagItem()
     {
-        // If CheckPropExclusion returns false, the click does nothing and the prop stays in the
-        // slot.
-        if (!PropManager.Instance.CheckPropExclusion(containedProp))
+        // An empty slot does nothing. If CheckPropExclusion returns false, the click does nothing
+        // and the prop stays in the slot.
+        if (containedProp == null || !PropManager.Instance.CheckPropExclusion(containedProp))
         {
             return;
         }
 
         PropManager.Instance.UseProp(containedProp, true);
         MsgSend.SendUseProp(containedProp);
+        containedProp = null;
 
         spriteObj.SetActive(false);
     }

@@ -188,10 +188,11 @@ public class CountDown : MonoBehaviour
         }
     }
 
-    // Stop animation
+    // Stop animation; after a reverse play has ended (index -1) frame 0 stays shown.
     public void Stop()
     {
-        SetSprite(mCurFrame);
+        if (mCurFrame >= 0)
+            SetSprite(mCurFrame);
         IsPlaying = false;
     }
 

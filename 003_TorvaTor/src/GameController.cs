@@ -97,7 +97,7 @@ public class GameController : UnitySingleton<GameController>
     private void OnApplicationQuit()
     {
         UNetwork network = Singleton<UNetwork>.Instance;
-        network.NetworkConnectedEvent -= SendSuperLogin;
+        network.NetworkConnectedEvent -= SendAutoLogin;
         Singleton<UNetwork>.Instance.Exit();
     }
 
@@ -364,6 +364,8 @@ public class GameController : UnitySingleton<GameController>
             var id = ball.Id;
             Loom.QueueOnMainThread(() =>
             {
+                // A split ball removed before this runs has no position left to read.
+                if (!hoodleControllerDict.ContainsKey(id)) return;
                 var temp = hoodleControllerDict[id].transform.position;
                 ball.Pos.X = temp.x;
                 ball.Pos.Y = temp.y;

@@ -30,7 +30,7 @@ public class GameMain : MonoBehaviour
         gpi.GameId = UCConfig.gameId;
         gpi.EnablePHayHistory = UCConfig.enablePHayHistory;
         gpi.EnableUserChange = UCConfig.enableUserChange;
-        gpi.Orientation = UCOrientation.LANDSCAPE;
+        gpi.Orientation = mOrientation.isOn ? UCOrientation.PORTRAIT : UCOrientation.LANDSCAPE;
 
         SDKParams cpInfo = new SDKParams();
         cpInfo.Add("debugMode", UCConfig.debugMode);

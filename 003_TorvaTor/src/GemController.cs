@@ -108,6 +108,8 @@ public class GemController : MonoBehaviour
     {
         //如果这个不是别人的小鸟不收集
         if (!IsObtained(collision)) return;
+        // A tile already flying to the bag has been collected once.
+        if (status == Status.Collect) return;
         // The bag holds at most 4 props; further contacts are ignored while it is full.
         if (RuntimeGameDefine.gainedPropList.Count>=4)return;
         if (!RuntimeGameDefine.isInBattle) return;

@@ -108,9 +108,8 @@ public class MsgSend
     public static void SendPing()
     {
         C2S_Ping ping = new C2S_Ping();
-        // Time.time is seconds since startup, rounded to whole seconds, so a ping sent at 12.6s
-        // carries 13; it cannot measure delay below a second.
-        long now = Mathf.RoundToInt(Time.time);
+        // Milliseconds since startup, so the echoed time measures delays below a second.
+        long now = (long)(Time.time * 1000);
         ping.Time = now;
         UNetwork.Instance.SendMsg<C2S_Ping>((short)E_MSG_ID.MsgIdPing, ping);
     }

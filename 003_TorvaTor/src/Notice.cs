@@ -34,6 +34,9 @@ public class Notice : MonoBehaviour {
         set
         {
             _noticeText = value;
+            // The label of an earlier notice goes, so only the new one scrolls.
+            if (noticeTextLabel != null)
+                Destroy(noticeTextLabel);
             //实例化noticeText
             var textLabel = Instantiate(noticeTextPrefab);
 

@@ -817,6 +817,7 @@ public class PanelLogin : PanelBase
     {
         Loom.QueueOnMainThread(() =>
         {
+            MsgOnRegister.RegisterEvent -= this.registResult;
             Singleton<UIBaseCtrl>.Instance.Close(PanelLoad.Instance);
             RegisCancelEvent();
             switch (registResult.Result)
@@ -835,6 +836,7 @@ public class PanelLogin : PanelBase
 
     private void GetCaptchaResult(S2C_GetCaptcha resultMessage)
     {
+        MsgOnGetCaptcha.GetCaptchaDelegateEvent -= GetCaptchaResult;
         Debug.Log("获取到验证码");
         Debug.Log("当前事件戳 +" + GetTimeStamp());
         captcha = resultMessage.Captcha;
@@ -870,6 +872,7 @@ public class PanelLogin : PanelBase
             MsgOnLogin.LoginSuccessEvent -= LoginSuccess;
             MsgOnLogin.LoginFailEvent -= LoginFail;
             MsgOnLogin.LoginNotRegistEvent -= LoginNotRegist;
+            MsgOnLogin.LoginLockEvent -= LoginLock;
             if (!isAutoLogin)
             {
                 #region 保存登录信息

@@ -87,6 +87,15 @@ public class PanelMain : PanelBase {
 		Init();
 	}
 
+	// The static message events would otherwise keep calling this destroyed panel.
+	protected override void OnDestroy() {
+		base.OnDestroy();
+		MsgOnNotifyAlert.NotifyAlertEvent -= ReceiveMessage;
+		MsgOnFlushData.FlushDataEvent -= FlushData;
+		MsgOnNotice.NoticeEvent -= receiveNotice;
+		MsgOnWorld_RankData.RankEvent -= getRankMessageEvent;
+	}
+
 	void OnOpen()
 	{
 		MusicMgr.Instance.Play (AudioType.MainBg);
@@ -311,6 +320,8 @@ public class PanelMain : PanelBase {
 			break;
 		}
 
+		// One subscription, however often the tabs are switched before a reply.
+		MsgOnWorld_RankData.RankEvent -= getRankMessageEvent;
 		MsgOnWorld_RankData.RankEvent += getRankMessageEvent;
 
 		C2S_RankData data = new C2S_RankData();
@@ -327,6 +338,8 @@ public class PanelMain : PanelBase {
 	public void getRankMessageEvent(S2C_RankData rankData)
 	{
 		Loom.QueueOnMainThread (() => {
+			// The reply of a tab left before it came is not the selected tab's; the handler waits on.
+			if (rankData.RankType != type) return;
 			MsgOnWorld_RankData.RankEvent -= getRankMessageEvent;
 
 			FlushData(null);

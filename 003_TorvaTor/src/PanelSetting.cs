@@ -79,8 +79,8 @@ public class PanelSetting : PanelBase
             } else {
 				MusicMgr.Instance.Play (AudioType.BtnClick);
 				Singleton<TorvaTor.UI.UIBaseCtrl>.Instance.Open (PanelLoad.Instance);
-				// The handler is added on every click and never removed here, so repeated logouts
-				// stack handlers and each reply runs logoutResult once per click.
+				// Removed first, so repeated logouts keep one handler and each reply runs it once.
+				MsgOnLogout.LogoutEvent -= logoutResult;
 				MsgOnLogout.LogoutEvent += logoutResult;
 				C2S_Logout request = new C2S_Logout();
 				MsgSend.SendLogout (request);
@@ -252,7 +252,8 @@ public class PanelSetting : PanelBase
         // The panel closes before the request is sent, so the result arrives while the panel is
         // hidden.
         UIBaseCtrl.Instance.Close (this);
-        // The handler is subscribed again on every submit and never removed, so handlers pile up.
+        // Removed first, so repeated submits keep one handler.
+        MsgOnFedback.FedbackEvent -= feedbackResult;
         MsgOnFedback.FedbackEvent += feedbackResult;
         C2S_Fedback request = new C2S_Fedback();
         request.Content = feedTextField.text;
@@ -294,6 +295,7 @@ public class PanelSetting : PanelBase
             switch (message.Result) {
             case E_UNIVERSAL_RESULT.UniversalResultErrorUnknow:
             case E_UNIVERSAL_RESULT.UniversalResultFail:
+                UIBaseCtrl.Instance.Close(PanelLoad.Instance);
                 PanelTip.Instance.SetTip ("退出登录失败 请重试！");
                 UIBaseCtrl.Instance.Open (PanelTip.Instance);
                 break;

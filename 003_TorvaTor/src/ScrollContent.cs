@@ -40,6 +40,12 @@ public class ScrollContent : MonoBehaviour
 
     }
 
+    // A reply after this list is gone has nothing to fill.
+    void OnDestroy()
+    {
+        TorvaTor.Network.MsgHandler.MsgOnWorld_RankData.RankEvent -= getRankMessageEvent;
+    }
+
     void Init()
     {
         // Ten items are pooled in advance, the same as one page of ten rank entries.

@@ -39,6 +39,7 @@ public class UniWebViewMgr : UnitySingleton<UniWebViewMgr>
             webView.toolBarShow = false;
         }
         webView.url = url;
+        webView.OnReceivedMessage -= OnReceivedMessage;
         webView.OnReceivedMessage += OnReceivedMessage;
         webView.Load();
         webView.Show(false, UniWebViewTransitionEdge.Left, 0.3f, null);
@@ -51,11 +52,12 @@ public class UniWebViewMgr : UnitySingleton<UniWebViewMgr>
     }
 
     /// <summary>
-    /// Precondition: ShowWeb has run; otherwise webView is null here.
+    /// Does nothing once the page's back message has removed the web view.
     /// </summary>
     public void CloseWeb()
     {
-        webView.Hide(false, UniWebViewTransitionEdge.None, 0.4f, null);
+        if (webView != null)
+            webView.Hide(false, UniWebViewTransitionEdge.None, 0.4f, null);
     }
 
 
@@ -89,7 +91,7 @@ public class UniWebViewMgr : UnitySingleton<UniWebViewMgr>
         if (message.path == "rootback")
         {
             Object.Destroy(webView);
-            webView = null;
+            this.webView = null;
             if (BackToUnityEvent != null)
             {
                 BackToUnityEvent();

@@ -69,12 +69,13 @@ public class UnityTouch : UnitySingleton<UnityTouch>
                     if (TouchEvent != null)
                         TouchEvent(worldTouchPos.x);
 
-                    Vector2 speed = Input.touches[0].deltaPosition / Input.touches[0].deltaTime;
+                    Vector2 speed = Input.touches[0].deltaTime > 0 ? Input.touches[0].deltaPosition / Input.touches[0].deltaTime : Vector2.zero;
                     touchSpeedX = speed.x;
                 }
 
             }
-            else if (Input.touchCount == 5)
+            // Five fingers clear the saved data only in a development build, as a tester's reset.
+            else if (Input.touchCount == 5 && Debug.isDebugBuild)
             {
                 if (Input.touches[0].phase == TouchPhase.Began || Input.touches[0].phase == TouchPhase.Moved)
                 {

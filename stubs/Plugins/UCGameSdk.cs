@@ -15,7 +15,13 @@ public class SDKParams : Dictionary<string, object>
 {
     public override string ToString()
     {
-        return string.Join("&", this.Select(p => p.Key + "=" + p.Value));
+        return string.Join("&", this.Select(p => p.Key + "=" + Text(p.Value)));
+    }
+
+    // An object value, such as the game parameters, shows its properties.
+    static string Text(object v)
+    {
+        return v == null || v is string || v.GetType().IsPrimitive ? v + "" : "{" + string.Join(",", v.GetType().GetProperties().Select(q => q.Name + "=" + q.GetValue(v))) + "}";
     }
 }
 

@@ -104,11 +104,13 @@ public class BattleTests
             drop = Regex.Matches(screen, @"(?m)^(Map/Enemy/gem_\d_\d\(Clone\))/sprite$").Select(m => m.Groups[1].Value).FirstOrDefault(g => !screen.Contains(g + "/bg"));
         }
         Assert.NotNull(drop);
-        host.Type("collide " + drop + " Map/Self/Paddle");
+        // A second contact while it flies to the bag gains nothing more.
+        host.Type("collide " + drop + " Map/Self/Paddle", "collide " + drop + " Map/Self/Paddle");
         int at = host.WaitFor("获取道具PropType");
         string type = host.Output.Substring(at, 6);
         const string bag = "Canvas/PanelBattleMain(Clone)/bottomObj";
         Assert.Contains(bag + "/propsBag_0/Image", Until(host, bag, s => s.Contains("propsBag_0/Image")));
+        Assert.Single(Regex.Matches(server.Output, "C2S_GainProp"));
         host.Type("click " + bag + "/propsBag_0");
         server.WaitFor("C2S_UseProp");
         Assert.DoesNotContain("propsBag_0/Image", host.Screen(bag));
@@ -117,6 +119,11 @@ public class BattleTests
         if (path != null) Assert.True(Has(Until(host, path, s => Has(s, shown)), shown));
         server.WaitFor("S2C_EffectEnd", 0, 15);
         if (path != null) Assert.False(Has(Until(host, path, s => !Has(s, shown)), shown));
+        // The emptied slot has nothing left to use.
+        host.Type("click " + bag + "/propsBag_0");
+        host.Screen(bag);
+        Thread.Sleep(500);
+        Assert.Single(Regex.Matches(server.Output, "C2S_UseProp"));
     }
 
     [Fact]
@@ -341,6 +348,9 @@ public class BattleTests
         Assert.Equal(new[] { "3", "2", "1", "0", "0" }, shown);
         Assert.Equal(1, finished);
         Assert.False(cd.IsPlaying);
+        // Stopped after its end, it keeps showing 0 and does not finish again.
+        cd.Stop();
+        Assert.Equal(("0", 1), (Shown(), finished));
     }
 
     [Fact]

@@ -2,6 +2,7 @@
 // saved account across a start; the rank list's paging and order in-process, as PanelMain sets it up.
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text.Json;
 using System.Text.RegularExpressions;
 using MonoNet;
@@ -78,9 +79,14 @@ public class MainScreenTests
         Assert.NotEmpty(Directory.GetFiles(Path.Combine(Data(udp), "ImageCache")));
 
         server.Type("notice 今晚八点起全服双倍积分，欢迎大家参加对战活动，祝各位玩得开心！");
-        server.WaitFor("S2C_Notice");
+        int notice = server.WaitFor("S2C_Notice");
         host.Type("wait 0.2");
         Assert.Contains("noticeTextPrefab(Clone) text=\"今晚八点起全服双倍积分", host.Screen(Main + "/noticeBar"));
+        // A second notice while the first scrolls takes its place.
+        server.Type("notice 维护通知");
+        server.WaitFor("S2C_Notice", notice);
+        host.Type("wait 0.2");
+        Assert.Equal(new[] { "维护通知" }, Regex.Matches(host.Screen(Main + "/noticeBar"), "noticeTextPrefab\\(Clone\\) text=\"(.*?)\"").Select(m => m.Groups[1].Value));
         host.Type("wait 6");
         Assert.DoesNotContain("noticeBar", host.Screen(Main));
 
@@ -204,9 +210,9 @@ public class MainScreenTests
         }
     }
 
-    static S2C_RankData Page(int first, int count)
+    static S2C_RankData Page(int first, int count, E_RANK_TYPE type = E_RANK_TYPE.RankTypeCharm)
     {
-        var page = new S2C_RankData { RankType = E_RANK_TYPE.RankTypeCharm };
+        var page = new S2C_RankData { RankType = type };
         for (int r = first; r < first + count; r++)
             page.PlayerInfo.Add(new PlayerRankInfo { Rank = r, Value = 1000 - r, BaseInfo = new PlayerInfo { Id = r, NickName = "P" + r, Grade = 1, Avatar = "file:///no-avatar" } });
         return page;
@@ -301,5 +307,49 @@ public class MainScreenTests
             Object.DestroyImmediate(SpriteMgr.Instance.gameObject);
             Object.DestroyImmediate(AsyncImageDownload.Instance.gameObject);
         }
+    }
+
+    // Charm, then friends, chosen before the charm reply came: that reply is not shown in the friends
+    // list, which gets its own reply (SendRank as the tab buttons call it).
+    [Fact]
+    public void RankReplyOfATabLeftBeforeItCameLeavesTheSelectedTabToItsOwn()
+    {
+        var holder = new GameObject("mainHolder", typeof(RectTransform));
+        holder.SetActive(false);
+        try
+        {
+            PanelMain panel = holder.AddComponent<PanelMain>();
+            var item = new GameObject("rankItem", typeof(RectTransform));
+            item.transform.SetParent(holder.transform, false);
+            item.AddComponent<Item>();
+            GameObject List()
+            {
+                GameObject content = holder;
+                foreach (string name in new[] { "view", "Viewport", "content" })
+                {
+                    var g = new GameObject(name, typeof(RectTransform));
+                    g.transform.SetParent(content.transform, false);
+                    content = g;
+                }
+                content.AddComponent<ScrollContent>().itemPrefab = item;
+                content.SetActive(false);
+                return content;
+            }
+            (panel.popularScrollContentView, panel.rankScrollContentView, panel.friendScrollContentView) = (List(), List(), List());
+            const BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+            foreach (E_RANK_TYPE tab in new[] { E_RANK_TYPE.RankTypeCharm, E_RANK_TYPE.RankTypeFriend })
+            {
+                typeof(PanelMain).GetField("type", own).SetValue(panel, tab);
+                typeof(PanelMain).GetMethod("SendRank", own).Invoke(panel, null);
+            }
+            MsgOnWorld_RankData.RankEvent(Page(1, 3));
+            Frames(2);
+            MsgOnWorld_RankData.RankEvent?.Invoke(Page(7, 1, E_RANK_TYPE.RankTypeFriend));
+            Frames(2);
+            Assert.Null(MsgOnWorld_RankData.RankEvent);
+            Assert.Equal(new[] { "P7" }, panel.friendScrollContentView.GetComponent<ScrollContent>().infos.Select(i => i.BaseInfo.NickName));
+            Assert.Empty(panel.popularScrollContentView.GetComponent<ScrollContent>().infos);
+        }
+        finally { Object.DestroyImmediate(holder); }
     }
 }

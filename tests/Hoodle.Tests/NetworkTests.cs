@@ -72,7 +72,17 @@ public class NetworkTests
         stream.Write(third, 3, third.Length - 3);
         RunFramesUntil(() => received.Count == 4);
         Assert.Equal(new long[] { 42, 1, 2, 3 }, received);
+
+        // Connected again after Exit, a message still reaches its handler once.
+        network.Exit();
+        network.ConnectToServer("127.0.0.1", port);
+        using TcpClient again = listener.AcceptTcpClient();
+        frames = 0;
+        RunFramesUntil(() => network.isTcpConnected && frames++ > 2);
+        network.TestParseMsg(frame);
+        Assert.Equal(new long[] { 42, 1, 2, 3, 42 }, received);
         network.MsgHandleEvent_Ping = null;
+        network.Exit();
         listener.Stop();
     }
 

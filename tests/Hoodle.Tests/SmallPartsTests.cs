@@ -40,6 +40,7 @@ public class SmallPartsTests
         using Proc host = Proc.Host(Proc.FreePort(), Proc.FreePort(), "--scene UCSample");
         host.Type("wait 0.5", "toggle Canvas/debugCheckox", "toggle Canvas/orientationCheckBox", "click Canvas/ClickInitSdk");
         int at = host.WaitFor("initSDK debugMode=True");
+        at = host.WaitFor("Orientation=PORTRAIT", at);   // as the switch chose
         at = host.WaitFor("UCGameSdk: login", at);   // init answered: the callback logs in
         at = host.WaitFor("账号登录成功", at);
         host.Type("click Canvas/ClickLogout");
@@ -144,6 +145,20 @@ public class SmallPartsTests
         File.Delete(file);
     }
 
+    // A download that fails still answers, marked unusable, for an asset and for a sprite (an avatar
+    // then falls back to the default one).
+    [Fact]
+    public void FailedDownloadAnswersUnusableForAnAssetAndASprite()
+    {
+        var answers = new List<bool>();
+        string missing = "file://" + Path.Combine(Path.GetTempPath(), "missing-" + Guid.NewGuid().ToString("N"));
+        ULoad.Instance.LoadAssetFromUrl(missing, (www, usable) => answers.Add(usable));
+        ULoad.Instance.LoadSpriteFromUrl(missing, (www, usable) => answers.Add(usable));
+        FramesUntil(() => answers.Count == 2);
+        Assert.Equal(new[] { false, false }, answers);
+        Object.DestroyImmediate(ULoad.Instance.gameObject);
+    }
+
     [Fact]
     public void J19_UniWebViewMgrShowsAndClosesAPage()
     {
@@ -204,9 +219,10 @@ public class SmallPartsTests
         }
     }
 
-    // An image of 10 pixels or less keeps the placeholder and stays out of memory, but is kept on disk.
+    // An image of 10 pixels or less keeps the placeholder and stays out of memory, but is kept on disk;
+    // a failed download keeps it too and leaves nothing on disk, so a later call downloads again.
     [Fact]
-    public void TinyImageKeepsThePlaceholder()
+    public void TinyOrFailedImageKeepsThePlaceholder()
     {
         AsyncImageDownload loader = AsyncImageDownload.Instance;
         Sprite placeholder = Sprite.Create(new Texture2D(100, 100), new Rect(0, 0, 100, 100), Vector2.zero);
@@ -220,11 +236,17 @@ public class SmallPartsTests
             Frames(2);
             Assert.Same(placeholder, image.sprite);
             Assert.Empty(loader.cacheDict);
+
+            loader.SetAsyncImage(null, url + ".missing", image, placeholder);
+            Frames(2);
+            Assert.Same(placeholder, image.sprite);
+            Assert.False(File.Exists(CacheFile(url + ".missing")));
         }
         finally
         {
             File.Delete(png);
             File.Delete(CacheFile(url));
+            File.Delete(CacheFile(url + ".missing"));
             Object.DestroyImmediate(go);
             Object.DestroyImmediate(loader.gameObject);
         }
@@ -302,5 +324,20 @@ public class SmallPartsTests
             Object.DestroyImmediate(go);
             PanelLoad.Instance = before;
         }
+    }
+
+    // A destroyed panel leaves the layer lists: closing every panel no longer reaches it.
+    [Fact]
+    public void DestroyedPanelIsNoLongerClosedWithTheOthers()
+    {
+        PanelLoad before = PanelLoad.Instance;
+        var go = new GameObject("PanelLoad", typeof(RectTransform));
+        PanelLoad panel = go.AddComponent<PanelLoad>();
+        int closed = 0;
+        panel.OnPanelCls += () => closed++;
+        Object.DestroyImmediate(go);
+        PanelLoad.Instance = before;
+        Singleton<UIBaseCtrl>.Instance.ClsAll();
+        Assert.Equal(0, closed);
     }
 }

@@ -51,8 +51,8 @@ namespace TorvaTor.Network
         }
 
         /// <summary>
-        /// Connects first, then registers handlers. Like ConnectToServer, it must run only once per
-        /// instance; see RegistInitEvent.
+        /// Connects first, then registers handlers. Like ConnectToServer, it runs once per
+        /// instance, or again after Exit; see RegistInitEvent.
         /// </summary>
         public void ConnectToDefaultServer()
         {
@@ -87,14 +87,17 @@ namespace TorvaTor.Network
         }
 
         /// <summary>
-        /// Closes UDP before TCP, then detaches the socket events. The id table and the
-        /// MsgProcess.MsgFunctionEvent subscription are left in place.
+        /// Closes UDP before TCP, then detaches the socket events and the
+        /// MsgProcess.MsgFunctionEvent subscription and empties the id table, so a later
+        /// ConnectToServer registers them once again.
         /// </summary>
         public void Exit()
         {
             connect.CloseUDP();
             connect.Close();
             UnRegistEvent();
+            MsgProcess.MsgFunctionEvent -= MapMsgEvent;
+            methodDict.Clear();
         }
 
         public delegate void DelNetworkConnected();
@@ -106,9 +109,10 @@ namespace TorvaTor.Network
         public delegate void NetworkMethod(byte[] data, int dataLength);
 
         /// <summary>
-        /// Must run once per instance. The subscriptions are plain "+=", so a second call doubles
-        /// every socket callback and the message dispatch. The queued InitMsgFunction would also
-        /// hit Dictionary.Add with an id it already holds, which throws.
+        /// Must run once per instance, or again only after Exit. The subscriptions are plain "+=",
+        /// so a second call without Exit doubles every socket callback and the message dispatch.
+        /// The queued InitMsgFunction would also hit Dictionary.Add with an id it already holds,
+        /// which throws.
         /// </summary>
         private void RegistInitEvent()
         {
@@ -119,7 +123,7 @@ namespace TorvaTor.Network
                 InitMsgFunction();
             });
             // MsgFunctionEvent is reached through the type name, so it is static and shared by
-            // every MsgProcess. Exit does not remove this handler.
+            // every MsgProcess. Exit removes this handler.
             MsgProcess.MsgFunctionEvent += MapMsgEvent;
 
             connect.OnConnect += Init;

@@ -42,7 +42,7 @@ namespace TorvaTor.Resource
             ULoad.Instance.LoadAssetFromUrl(filePath, delegate (WWW loadTarget, bool assetCouldBeUsed)
             {
                 string jsonText = loadTarget.text;
-                if (jsonText.Length > 0)
+                if (assetCouldBeUsed && jsonText.Length > 0)
                 {
                     JsonData json = JsonMapper.ToObject(jsonText);
 
@@ -68,7 +68,6 @@ namespace TorvaTor.Resource
             {
                 return default(T);
             }
-            // The reader is never closed here, so the file handle stays open until finalization.
             StreamReader streamReader = new StreamReader(filePath);
 
             if (streamReader == null)
@@ -77,6 +76,7 @@ namespace TorvaTor.Resource
             }
 
             string jsonStr = streamReader.ReadToEnd();
+            streamReader.Close();
             if (jsonStr.Length > 0)
             {
                 T t = JsonUtility.FromJson<T>(jsonStr);

@@ -32,9 +32,10 @@ namespace TorvaTor.Resource
         {
             WWW www = new WWW(url);
             yield return www;
-            // On error the coroutine stops silently and the callback never runs.
+            // On error the callback runs with the result marked unusable.
             if (www.error != null)
             {
+                callBack(www, false);
                 yield break;
             }
             callBack(www);
@@ -45,6 +46,7 @@ namespace TorvaTor.Resource
             yield return www;
             if (www.error != null)
             {
+                callBack(www, false);
                 yield break;
             }
             Texture2D t2d = www.texture;

@@ -22,6 +22,14 @@ namespace TorvaTor.UI
             // lists and not closed by ClsAll.
             UIBaseCtrl.Instance.AddPanelList(this, layerType);
         }
+        /// <summary>
+        /// A destroyed panel leaves the layer lists, so ClsAll and other panels' Show no longer
+        /// reach it.
+        /// </summary>
+        protected virtual void OnDestroy()
+        {
+            UIBaseCtrl.Instance.RemovePanelList(this);
+        }
         public virtual void Destroy()
         {
             Destroy(this.transform.gameObject);

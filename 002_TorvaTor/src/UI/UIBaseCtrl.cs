@@ -28,6 +28,12 @@ namespace TorvaTor.UI
                     break;
             }
         }
+        public void RemovePanelList(PanelBase panel)
+        {
+            panelList.Remove(panel);
+            panelChangedList.Remove(panel);
+            panelTopList.Remove(panel);
+        }
         /// <summary>
         /// Layers other than Changed and Top get no exclusivity.
         /// </summary>

@@ -104,6 +104,8 @@ namespace UnityEngine
     public static class Debug
     {
         static readonly object gate = new object();
+        // The host runs the game as a release player.
+        public static bool isDebugBuild { get { return false; } }
         public static void Log(object message) { Write(message); }
         public static void LogWarning(object message) { Write("Warning: " + message); }
         public static void LogError(object message) { Write("Error: " + message); }
