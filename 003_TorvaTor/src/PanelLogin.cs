@@ -681,6 +681,7 @@ public class PanelLogin : PanelBase
             selectImage.sprite = sprite;
             selectImageBack.SetActive(true);     
         }
+        www.Dispose();
     }
     private void getImagePath(string imagePath)
     {

@@ -37,7 +37,9 @@ namespace TorvaTor.Network
 
 		public void OnUdpReceivedFinished(byte[] buffer)
 		{
-			// Skips the 6-byte frame header; throws if the datagram is shorter than 6 bytes.
+			// Skips the 6-byte frame header; a datagram shorter than that is dropped.
+			if (buffer.Length < 6)
+				return;
 			string @string = System.Text.Encoding.ASCII.GetString(buffer, 6, buffer.Length - 6);
 			UDebug.Log("finish udp receive");
 		}

@@ -97,7 +97,7 @@ namespace TorvaTor.Network
             connect.Close();
             UnRegistEvent();
             MsgProcess.MsgFunctionEvent -= MapMsgEvent;
-            methodDict.Clear();
+            lock (methodDict) methodDict.Clear();
         }
 
         public delegate void DelNetworkConnected();
@@ -117,10 +117,11 @@ namespace TorvaTor.Network
         private void RegistInitEvent()
         {
             // Table filling is queued to the Unity main thread through Loom, so a message handled
-            // before that runs can find no entry and is logged as unhandled.
+            // before that runs can find no entry and is logged as unhandled. The socket threads read
+            // the table under the same lock.
             Loom.QueueOnMainThread(() =>
             {
-                InitMsgFunction();
+                lock (methodDict) InitMsgFunction();
             });
             // MsgFunctionEvent is reached through the type name, so it is static and shared by
             // every MsgProcess. Exit removes this handler.
@@ -227,9 +228,11 @@ namespace TorvaTor.Network
         /// </summary>
         private void MapMsgEvent(short msgId, byte[] data, int dataLength)
         {
-            if (methodDict.ContainsKey(msgId))
+            NetworkMethod method;
+            lock (methodDict) methodDict.TryGetValue(msgId, out method);
+            if (method != null)
             {
-                methodDict[msgId](data, dataLength);
+                method(data, dataLength);
             }
             else
             {

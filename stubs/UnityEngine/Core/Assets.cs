@@ -136,7 +136,7 @@ namespace UnityEngine
         }
     }
 
-    public sealed class WWW
+    public sealed class WWW : IDisposable
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
         volatile bool done;
@@ -182,5 +182,6 @@ namespace UnityEngine
             }
         }
         public Texture2D texture { get { var t = new Texture2D(8, 8); t.LoadImage(bytes); return t; } }
+        public void Dispose() { data = null; txt = null; }
     }
 }
