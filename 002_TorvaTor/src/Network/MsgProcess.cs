@@ -39,36 +39,36 @@ namespace TorvaTor.Network
 			{
 				throw new ArgumentException("buffer is shorter than the message header", "buffer");
 			}
-			int num;
+			int length;
 			short id;
 			// Header fields are little-endian on the wire, so big-endian hosts reverse each field
 			// before converting.
 			if (BitConverter.IsLittleEndian)
 			{
-				num = BitConverter.ToInt32(buffer, 0);
-				id = BitConverter.ToInt16(buffer, 4);
+				length = BitConverter.ToInt32(buffer, 0);
+				id = BitConverter.ToInt16(buffer, MSG_LENGTH);
 			}
 			else
 			{
-				byte[] array = new byte[4];
-				Buffer.BlockCopy(buffer, 0, array, 0, 4);
-				Array.Reverse(array);
-				num = BitConverter.ToInt32(array, 0);
-				byte[] array2 = new byte[2];
-				Buffer.BlockCopy(buffer, 4, array2, 0, 2);
-				Array.Reverse(array2);
-				id = BitConverter.ToInt16(array2, 0);
+				byte[] lengthBytes = new byte[MSG_LENGTH];
+				Buffer.BlockCopy(buffer, 0, lengthBytes, 0, MSG_LENGTH);
+				Array.Reverse(lengthBytes);
+				length = BitConverter.ToInt32(lengthBytes, 0);
+				byte[] idBytes = new byte[2];
+				Buffer.BlockCopy(buffer, MSG_LENGTH, idBytes, 0, 2);
+				Array.Reverse(idBytes);
+				id = BitConverter.ToInt16(idBytes, 0);
 			}
 			// The declared payload length must fit after the 6-byte header; e.g. a 20-byte buffer
 			// allows at most 14. Trailing bytes beyond it are ignored.
-			if (num < 0 || num > buffer.Length - MSG_DATA_OFFSET)
+			if (length < 0 || length > buffer.Length - MSG_DATA_OFFSET)
 			{
 				throw new ArgumentException("message length does not match buffer size", "buffer");
 			}
 			// The payload is copied out so handlers never see the header and may keep the array.
-			byte[] array3 = new byte[num];
-			Buffer.BlockCopy(buffer, 6, array3, 0, num);
-			this.ProcessMsg(id, array3, num);
+			byte[] data = new byte[length];
+			Buffer.BlockCopy(buffer, MSG_DATA_OFFSET, data, 0, length);
+			this.ProcessMsg(id, data, length);
 		}
 
 		private void ProcessMsg(short msgId, byte[] data, int dataLength)

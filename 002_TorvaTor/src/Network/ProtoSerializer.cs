@@ -10,30 +10,27 @@ namespace TorvaTor.Network
 	{
 		public static T ConvertBinaryToProtoType(byte[] buffer, int bufferLength)
 		{
-			T result;
 			// Only the first bufferLength bytes are parsed, so a larger pooled buffer can be
 			// passed.
 			using (Stream stream = new MemoryStream(buffer, 0, bufferLength))
 			{
-				MessageParser<T> messageParser = new MessageParser<T>(() => Activator.CreateInstance<T>());
-				T t = messageParser.ParseFrom(stream);
-				result = t;
+				MessageParser<T> messageParser = new MessageParser<T>(() => new T());
+				return messageParser.ParseFrom(stream);
 			}
-			return result;
 		}
 
 		public static void Send(MobileNetSocket socket, short msgId, T obj)
 		{
 			using (MemoryStream memoryStream = new MemoryStream())
 			{
-				byte[] array = ProtoSerializer<T>.FormatToBinary(obj);
-				int num = array.Length;
+				byte[] body = FormatToBinary(obj);
+				int bodyLength = body.Length;
 				// Frame is a 4-byte payload length, a 2-byte id, then the payload, matching what
 				// MsgProcess.ReadMsg parses. GetBytes uses host byte order, so this matches the
 				// reader only on little-endian hosts.
-				memoryStream.Write(BitConverter.GetBytes(num), 0, 4);
+				memoryStream.Write(BitConverter.GetBytes(bodyLength), 0, 4);
 				memoryStream.Write(BitConverter.GetBytes(msgId), 0, 2);
-				memoryStream.Write(array, 0, num);
+				memoryStream.Write(body, 0, bodyLength);
 				socket.Send(memoryStream.ToArray());
 			}
 		}
@@ -45,11 +42,11 @@ namespace TorvaTor.Network
 		{
 			using (MemoryStream memoryStream = new MemoryStream())
 			{
-				byte[] array = ProtoSerializer<T>.FormatToBinary(obj);
-				int num = array.Length;
-				memoryStream.Write(BitConverter.GetBytes(num), 0, 4);
+				byte[] body = FormatToBinary(obj);
+				int bodyLength = body.Length;
+				memoryStream.Write(BitConverter.GetBytes(bodyLength), 0, 4);
 				memoryStream.Write(BitConverter.GetBytes(msgId), 0, 2);
-				memoryStream.Write(array, 0, num);
+				memoryStream.Write(body, 0, bodyLength);
 				socket.UdpSend(memoryStream.ToArray());
 			}
 		}

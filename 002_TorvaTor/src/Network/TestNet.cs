@@ -40,7 +40,7 @@ namespace TorvaTor.Network
 			// Skips the 6-byte frame header; a datagram shorter than that is dropped.
 			if (buffer.Length < 6)
 				return;
-			string @string = System.Text.Encoding.ASCII.GetString(buffer, 6, buffer.Length - 6);
+			string payload = System.Text.Encoding.ASCII.GetString(buffer, 6, buffer.Length - 6);
 			UDebug.Log("finish udp receive");
 		}
 	}

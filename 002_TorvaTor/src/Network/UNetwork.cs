@@ -392,8 +392,8 @@ namespace TorvaTor.Network
         }
 
         public delegate void MsgHandleDel_NotifyAlert(S2C_NotifyAlert message);
-        private event MsgHandleDel_NotifyAlert msgHandleEvent_NotifyAlerta = null;
-        public MsgHandleDel_NotifyAlert MsgHandleEvent_NotifyAlert { get => msgHandleEvent_NotifyAlerta; set => msgHandleEvent_NotifyAlerta = value; }
+        private event MsgHandleDel_NotifyAlert msgHandleEvent_NotifyAlert = null;
+        public MsgHandleDel_NotifyAlert MsgHandleEvent_NotifyAlert { get => msgHandleEvent_NotifyAlert; set => msgHandleEvent_NotifyAlert = value; }
 
         private void OnNotifyAlert(byte[] data, int dataLength)
         {
