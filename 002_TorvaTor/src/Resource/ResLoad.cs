@@ -79,8 +79,7 @@ namespace TorvaTor.Resource
             streamReader.Close();
             if (jsonStr.Length > 0)
             {
-                T t = JsonUtility.FromJson<T>(jsonStr);
-                return t;
+                return JsonUtility.FromJson<T>(jsonStr);
             }
             else return default(T);
         }

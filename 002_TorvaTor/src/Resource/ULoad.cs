@@ -52,10 +52,9 @@ namespace TorvaTor.Resource
             Texture2D t2d = www.texture;
             if (t2d != null)
             {
-                // Looks for "gif" in the downloaded body text, not the URL, despite the variable
-                // name.
-                string urlLower = www.text.ToLower();
-                if (urlLower.Contains("gif") == true)
+                // Looks for "gif" in the downloaded body text, not the URL.
+                string textLower = www.text.ToLower();
+                if (textLower.Contains("gif") == true)
                 {
                     // False tells the caller that the texture is not usable.
                     callBack(www, false);

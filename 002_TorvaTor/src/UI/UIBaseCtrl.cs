@@ -115,10 +115,9 @@ namespace TorvaTor.UI
         public void LoadAllPanels(string prefabPath)
         {
             panelParent = GameObject.Find("Canvas").transform;
-            string path = prefabPath;
             // Loads from the Resources build data instead of the file system, so it also works in
             // players.
-            GameObject[] gos = Resources.LoadAll<GameObject>(path);
+            GameObject[] gos = Resources.LoadAll<GameObject>(prefabPath);
             foreach (GameObject item in gos)
             {
                 GameObject go = GameObject.Instantiate<GameObject>(item);
