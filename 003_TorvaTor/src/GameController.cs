@@ -154,7 +154,7 @@ public class GameController : UnitySingleton<GameController>
 
 
         MsgHandler.MsgOnCreateBattle.CreateBattleEvent += OnCreateBattle;
-        MsgHandler.MsgOnBattleTimeStart.BattleTimeStartStart += OnBeginGame;
+        MsgHandler.MsgOnBattleTimeStart.BattleTimeStartEvent += OnBeginGame;
         MsgHandler.MsgOnSynCompeteResult.SynCompeteResultEvent += OnStopSynHoodlePos;
         UnitySingleton<UnityTouch>.Instance.TouchEvent += OnChangePaddlePos;
         MsgHandler.MsgOnUseProp.CompetitorUsePropEvent += OnUseProp;

@@ -42,8 +42,8 @@ public class MsgSend
     }
 
     /// <summary>
-    /// The name follows the message id FEDBACK and the protobuf type; rename only together with
-    /// them.
+    /// The name follows the message id MsgIdPlayerFedback and the protobuf type C2S_Fedback; rename
+    /// only together with them.
     /// </summary>
     public static void SendFedback(C2S_Fedback fedback)
     {
@@ -179,9 +179,9 @@ public class MsgSend
     /// <param name="gainedPropId"></param>
     public static void SendGainProp(int gainedPropId)
     {
-        C2S_GainProp prop = new C2S_GainProp();
-        prop.Id = gainedPropId;
-        UNetwork.Instance.SendMsg<C2S_GainProp>((short)E_MSG_ID.MsgIdBattleGainProp, prop);
+        C2S_GainProp gainProp = new C2S_GainProp();
+        gainProp.Id = gainedPropId;
+        UNetwork.Instance.SendMsg<C2S_GainProp>((short)E_MSG_ID.MsgIdBattleGainProp, gainProp);
     }
     /// <summary>
     /// When isPlayer is false, destoryedGridList must be non-null because AddRange is called on it
@@ -213,7 +213,7 @@ public class MsgSend
         // Paddle sync is skipped in AI matches, like ball sync.
         if (GameDefine.baseInfo.isAI)
             return;
-        C2S_SynPaddlePos paddle = new C2S_SynPaddlePos();
+        C2S_SynPaddlePos synPaddlePos = new C2S_SynPaddlePos();
         Paddle paddleInfo = new Paddle();
         paddleInfo.OwnerType = GameDefine.baseInfo.selfType;
         paddleInfo.PosX = posX;
@@ -222,10 +222,10 @@ public class MsgSend
         {
             paddleInfo.PaddleLength = paddleLength;
         }
-        paddle.Paddle = paddleInfo;
-        paddle.PlayerId = GameDefine.baseInfo.self.Id;
+        synPaddlePos.Paddle = paddleInfo;
+        synPaddlePos.PlayerId = GameDefine.baseInfo.self.Id;
         // Sent over UDP, so a lost update is only corrected by the next one.
-        UNetwork.Instance.SendUDPMsg<C2S_SynPaddlePos>((short)E_MSG_ID.MsgIdBattleSynPaddlePos, paddle);
+        UNetwork.Instance.SendUDPMsg<C2S_SynPaddlePos>((short)E_MSG_ID.MsgIdBattleSynPaddlePos, synPaddlePos);
     }
 
     /// <summary>

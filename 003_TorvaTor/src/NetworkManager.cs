@@ -114,7 +114,7 @@ public class NetworkManager : MonoBehaviour
             // retry the connection.
             if (!PanelTip.Instance.isShow)
             {
-                Singleton<UIBaseCtrl>.Instance.Open(UIManager.Instance.dictPanel[0]);
+                Singleton<UIBaseCtrl>.Instance.Open(UIManager.Instance.dictPanel[(int)PanelIndex.PANEL_TIP]);
                 
                 string content = "网络已断开，请重新连接";
                 string leftName = "确定";
@@ -132,7 +132,7 @@ public class NetworkManager : MonoBehaviour
         {
             if (PanelTip.Instance.isShow)
             {
-                Singleton<UIBaseCtrl>.Instance.Close(UIManager.Instance.dictPanel[0]);
+                Singleton<UIBaseCtrl>.Instance.Close(UIManager.Instance.dictPanel[(int)PanelIndex.PANEL_TIP]);
 
             }
         });

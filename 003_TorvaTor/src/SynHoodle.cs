@@ -20,7 +20,7 @@ public class SynHoodle : MonoBehaviour
 
 	void OnDestroy ()
 	{
-		// Only the BEAR side subscribes in Init, so unsubscribe under the same check.
+		// Only the Defender side subscribes in Init, so unsubscribe under the same check.
 		if (GameDefine.baseInfo.selfType == E_BATTLE_PLAYER_TYPE.BattlePlayerDefender) {
 			MsgOnSyncBallPos.SyncBallPosEvent -= OnSyncBallPos;
 		}

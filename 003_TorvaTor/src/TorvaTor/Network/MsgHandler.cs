@@ -104,10 +104,10 @@ namespace TorvaTor.Network
                     continue;
                 // These are static fields, so null is passed as the target. A field of a type that
                 // does not implement IMessageHandler gives null here and is skipped.
-                IMessageHandler msg = x.GetValue(null) as IMessageHandler;
-                if (msg != null)
+                IMessageHandler handler = x.GetValue(null) as IMessageHandler;
+                if (handler != null)
                 {
-                    msg.InitMessage();
+                    handler.InitMessage();
                 }
             }
         }
@@ -122,7 +122,7 @@ namespace TorvaTor.Network
                 var attr = Attribute.GetCustomAttribute(x, typeof(MsgAttribute)) as MsgAttribute;
                 if (attr == null)
                     continue;
-                IMessageHandler msg = x.GetValue(null) as IMessageHandler;
+                IMessageHandler handler = x.GetValue(null) as IMessageHandler;
             }
         }
 
@@ -134,7 +134,7 @@ namespace TorvaTor.Network
         #region MsgOnBattleTimeStart
 
         /// <summary>
-        /// Turns a successful battle-start reply into the BattleTimeStartStart callback and sets
+        /// Turns a successful battle-start reply into the BattleTimeStartEvent callback and sets
         /// the in-battle flag.
         /// </summary>
         public class MsgOnBattleTimeStart : IMessageHandler
@@ -148,7 +148,7 @@ namespace TorvaTor.Network
             /// every listener already attached. Use += to add one. This is the same for every
             /// handler class in this file.
             /// </summary>
-            public static BattleTimeStartDelegate BattleTimeStartStart
+            public static BattleTimeStartDelegate BattleTimeStartEvent
             {
                 get { return battleTimeStartEvent; }
                 set { battleTimeStartEvent = value; }
@@ -166,9 +166,9 @@ namespace TorvaTor.Network
                     case E_UNIVERSAL_RESULT.UniversalResultSuccess:
                         // Listeners run before isInBattle becomes true, so inside the callback the
                         // flag still reads false.
-                        if (BattleTimeStartStart != null)
+                        if (BattleTimeStartEvent != null)
                         {
-                            BattleTimeStartStart();
+                            BattleTimeStartEvent();
                         }
                         // A Failed result leaves isInBattle unchanged. Any other result value is
                         // ignored the same way.
@@ -220,7 +220,7 @@ namespace TorvaTor.Network
             {
                 switch (message.Target)
                 {
-                    // The Sender side gets no special handling and only reaches CancelRevengeEvent
+                    // The Requester side gets no special handling and only reaches CancelRevengeEvent
                     // below.
                     case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetRequester:
                         break;
@@ -252,11 +252,11 @@ namespace TorvaTor.Network
         /// </summary>
         public class MsgOnCreateBattle : IMessageHandler
         {
-            public delegate void RequestRevengeDelegate(S2C_CreateBattle message, bool startRightNow);
+            public delegate void CreateBattleDelegate(S2C_CreateBattle message, bool startRightNow);
 
-            private static event RequestRevengeDelegate createBattleEvent;
+            private static event CreateBattleDelegate createBattleEvent;
 
-            public static RequestRevengeDelegate CreateBattleEvent
+            public static CreateBattleDelegate CreateBattleEvent
             {
                 get { return createBattleEvent; }
                 set { createBattleEvent = value; }
@@ -496,7 +496,7 @@ namespace TorvaTor.Network
             }
 
             /// <summary>
-            /// The Sender branch only logs. Both sides always reach GainPropEvent.
+            /// The Requester branch only logs. Both sides always reach GainPropEvent.
             /// </summary>
             private static void OnGainProp(S2C_GainProp message)
             {
@@ -509,7 +509,7 @@ namespace TorvaTor.Network
                                 UDebug.Log("获取道具" + message.SenderGainedProp.Type);
                                 break;
                             case E_UNIVERSAL_RESULT.UniversalResultFail:
-                            // Undefined is treated the same as Failed.
+                            // UniversalResultErrorUnknow is treated the same as UniversalResultFail.
                             case E_UNIVERSAL_RESULT.UniversalResultErrorUnknow:
                                 UDebug.Log("发送碰撞信息失败");
                                 break;
@@ -701,7 +701,7 @@ namespace TorvaTor.Network
 
             public void InitMessage()
             {
-                UNetwork.Instance.MsgHandleEvent_Login += new UNetwork.MsgHandleDel_Login(OnLogin);;
+                UNetwork.Instance.MsgHandleEvent_Login += new UNetwork.MsgHandleDel_Login(OnLogin);
             }
 
             /// <summary>
@@ -718,14 +718,14 @@ namespace TorvaTor.Network
                         // The level table is keyed by the grade as a string, so grade 3 looks up
                         // "3". A grade with no entry throws here, and then none of the success
                         // callbacks below are raised.
-                        LevelConfig lf = GameDefine.dictLevelConfig[message.PlayerInfo.Grade.ToString()];
-                        GameDefine.baseInfo.baseMissRound = lf.loseBallRound;
-                        GameDefine.baseInfo.addRate = (float)lf.addSpeedRate;
+                        LevelConfig levelConfig = GameDefine.dictLevelConfig[message.PlayerInfo.Grade.ToString()];
+                        GameDefine.baseInfo.baseMissRound = levelConfig.loseBallRound;
+                        GameDefine.baseInfo.addRate = (float)levelConfig.addSpeedRate;
 
-                        GameDefine.hoodleVelocity = lf.speed;
+                        GameDefine.hoodleVelocity = levelConfig.speed;
 
-                        // LoginEvent is raised for Success and FailedNotRegist only. Failed,
-                        // Undefined and Frozen reach only their own callbacks.
+                        // LoginEvent is raised for LoginResultSuccess and LoginResultUnRegist only.
+                        // LoginResultFail, LoginResultUnkown and LoginResultLock reach only their own callbacks.
                         if (LoginEvent != null)
                         {
                             LoginEvent(message);
@@ -747,7 +747,7 @@ namespace TorvaTor.Network
                             LoginNotRegistEvent();
                         }
                         break;
-                    // Undefined is treated as a plain failure, and no message is passed to the
+                    // LoginResultUnkown is treated as a plain failure, and no message is passed to the
                     // listener.
                     case E_Login_RESULT.LoginResultFail:
                     case E_Login_RESULT.LoginResultUnkown:
@@ -911,7 +911,7 @@ namespace TorvaTor.Network
 
             private static void OnNotifyAlert(S2C_NotifyAlert message)
             {
-                // This is queued to the main thread because the GameEnding case opens a UI panel.
+                // This is queued to the main thread because the NotifyResultTargetOffline case opens a UI panel.
                 Loom.QueueOnMainThread(() => {
                     switch (message.Result)
                     {
@@ -932,7 +932,7 @@ namespace TorvaTor.Network
                             //未知，不做任何处理
                             break;
                     }
-                    // NotifyAlertEvent runs after the switch for every result, Undefined included.
+                    // NotifyAlertEvent runs after the switch for every result, NotifyResultUnknow included.
                     if (NotifyAlertEvent != null)
                     {
                         NotifyAlertEvent(message);
@@ -1309,7 +1309,7 @@ namespace TorvaTor.Network
                             break;
                         case E_UNIVERSAL_MSG_TARGET.UniversalMsgTargetReceiver:
                             // Hit sounds play only on the Receiver side, where the opponent's hit
-                            // is being reported. The Sender side only logs a failure.
+                            // is being reported. The Requester side only logs a failure.
                             switch (message.HitType)
                             {
                                 case E_HIT_TYPE.HitTypeAttackerAvatar:
@@ -1575,7 +1575,7 @@ namespace TorvaTor.Network
             private static void OnUseProp(S2C_UseProp message)
             {
                 UDebug.Log("Use Prop");
-                // The Sender side only logs the result. The Receiver side passes the opponent's
+                // The Requester side only logs the result. The Receiver side passes the opponent's
                 // prop to CompetitorUsePropEvent. UsePropEvent then runs for both.
                 switch (message.Target)
                 {
