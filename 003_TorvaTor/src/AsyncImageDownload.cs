@@ -23,9 +23,9 @@ public class AsyncImageDownload : UnitySingleton<AsyncImageDownload>
         path = Application.persistentDataPath + "/ImageCache/";
     }
 
-    public void SetAsyncImage(Item rankImte, string url, Image image, Sprite placeHodlerSprite)
+    public void SetAsyncImage(Item rankItem, string url, Image image, Sprite placeHodlerSprite)
     {
-        if(rankImte != null && !rankImte.canLoadImg)
+        if(rankItem != null && !rankItem.canLoadImg)
         {
             return;
         }
@@ -51,11 +51,11 @@ public class AsyncImageDownload : UnitySingleton<AsyncImageDownload>
             // file within one runtime.
             if (!File.Exists(path + url.GetHashCode()))
             {
-                StartCoroutine(DownloadImage(rankImte, url, image));
+                StartCoroutine(DownloadImage(rankItem, url, image));
             }
             else
             {
-                StartCoroutine(LoadLocalImage(rankImte, url, image));
+                StartCoroutine(LoadLocalImage(rankItem, url, image));
             }
         }
     }
@@ -66,7 +66,7 @@ public class AsyncImageDownload : UnitySingleton<AsyncImageDownload>
         cacheDict = new Dictionary<string, Sprite>();
     }
 
-    IEnumerator DownloadImage(Item rankImte, string url, Image image)
+    IEnumerator DownloadImage(Item rankItem, string url, Image image)
     {
         WWW www = new WWW(url);
 
@@ -83,7 +83,7 @@ public class AsyncImageDownload : UnitySingleton<AsyncImageDownload>
 
             // The file is written before this check, so a row that can no longer load images still
             // leaves a disk copy for later.
-            if (rankImte != null && !rankImte.canLoadImg)
+            if (rankItem != null && !rankItem.canLoadImg)
             {
                 yield break;
             }
@@ -99,7 +99,7 @@ public class AsyncImageDownload : UnitySingleton<AsyncImageDownload>
         }
     }
 
-    IEnumerator LoadLocalImage(Item rankImte, string url, Image image)
+    IEnumerator LoadLocalImage(Item rankItem, string url, Image image)
     {
         string filePath = "file:///" + path + url.GetHashCode();
         WWW www = new WWW(filePath);
@@ -108,7 +108,7 @@ public class AsyncImageDownload : UnitySingleton<AsyncImageDownload>
 
         // The row may have been disabled while the read was pending, so the target Image is left
         // untouched.
-        if (rankImte != null && !rankImte.canLoadImg)
+        if (rankItem != null && !rankItem.canLoadImg)
         {
             yield break;
         }

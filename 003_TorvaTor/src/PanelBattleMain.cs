@@ -105,8 +105,7 @@ public class PanelBattleMain : PanelBase
     {
         if (curPropCount < propsBag.Length)
         {
-            BagItem item = propsBag[curPropCount];
-            return item;
+            return propsBag[curPropCount];
         }
         return null;
     }

@@ -1,5 +1,5 @@
 /// <summary>
-/// Keys of UIManager.dictPanel; the code also indexes it by number (0 tip, 6 main, 8 battle, 9 match).
+/// Keys of UIManager.dictPanel.
 /// </summary>
 public enum PanelIndex
 {

@@ -767,7 +767,7 @@ public class PanelLogin : PanelBase
                         message.Channel = E_CHANNEL_TYPE.ChannelTypeQq;
                         message.Account = (string)userInfo["userID"];
                         message.Password = (string)userInfo["token"];
-                        PlayerPrefs.SetInt("type", 2);
+                        PlayerPrefs.SetInt("type", (int)LoginType.QQ);
                         PlayerPrefs.SetString("account", message.Account);
                         PlayerPrefs.SetString("password", message.Password);
                         break;
@@ -775,7 +775,7 @@ public class PanelLogin : PanelBase
                         message.Channel = E_CHANNEL_TYPE.ChannelTypeWechat;
                         message.Account = (string)userInfo["userID"];
                         message.Password = (string)userInfo["token"];
-                        PlayerPrefs.SetInt("type", 4);
+                        PlayerPrefs.SetInt("type", (int)LoginType.WeChat);
                         PlayerPrefs.SetString("account", message.Account);
                         PlayerPrefs.SetString("password", message.Password);
                         break;
@@ -814,14 +814,14 @@ public class PanelLogin : PanelBase
         }
     }
 
-    private void registResult(S2C_Register registResult)
+    private void registResult(S2C_Register result)
     {
         Loom.QueueOnMainThread(() =>
         {
             MsgOnRegister.RegisterEvent -= this.registResult;
             Singleton<UIBaseCtrl>.Instance.Close(PanelLoad.Instance);
             RegisCancelEvent();
-            switch (registResult.Result)
+            switch (result.Result)
             {
                 case E_REGIST_RESULT.RegistResultSuccess:
                     //注册成功
@@ -879,7 +879,7 @@ public class PanelLogin : PanelBase
                 #region 保存登录信息
                 if (loginType == LoginType.Phone)
                 {
-                    PlayerPrefs.SetInt("type", 1);
+                    PlayerPrefs.SetInt("type", (int)LoginType.Phone);
                     PlayerPrefs.SetString("account", phoneNumInputField.text);
                     PlayerPrefs.SetString("password", captcha);
                 }
@@ -897,12 +897,12 @@ public class PanelLogin : PanelBase
             if (!isLoginState)
             {
                 isLoginState = true;
-                Singleton<UIBaseCtrl>.Instance.Open(UnitySingleton<UIManager>.Instance.dictPanel[6]);
+                Singleton<UIBaseCtrl>.Instance.Open(UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PANEL_MAIN]);
                 TalkingDataPlugin.TrackPageEnd(TalkingDataIdentifier.LOGIN_PAGE_IDENTIFIER);
             }
             else
             {
-                Singleton<UIBaseCtrl>.Instance.Open(UnitySingleton<UIManager>.Instance.dictPanel[6]);
+                Singleton<UIBaseCtrl>.Instance.Open(UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PANEL_MAIN]);
                 UnitySingleton<UIManager>.Instance.Resume();
             }
         });

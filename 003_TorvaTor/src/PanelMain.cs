@@ -186,7 +186,7 @@ public class PanelMain : PanelBase {
 			MusicMgr.Instance.Play(AudioType.BtnClick);
 
 			MsgSend.SendMatchCompetitor();
-			PanelBase panel = UnitySingleton<UIManager>.Instance.dictPanel[9] as PanelBase;
+			PanelBase panel = UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PanelMatch];
 			UIBaseCtrl.Instance.Open(panel);
 		});
 
@@ -380,9 +380,9 @@ public class PanelMain : PanelBase {
 	{
 		Sprite sprite;
 		if (couldBeUsed) {
-			Texture2D text = www.texture;
+			Texture2D texture = www.texture;
 
-			sprite = Sprite.Create(text, new Rect(0, 0, text.width, text.height), new Vector2(0.5f, 0.5f));
+			sprite = Sprite.Create(texture, new Rect(0, 0, texture.width, texture.height), new Vector2(0.5f, 0.5f));
 		}
 		else
 		{
@@ -405,7 +405,7 @@ public class PanelMain : PanelBase {
 			timeInterval = 2;
 		}
 		wave.transform.localScale = new Vector3((float)(0.5 + timeInterval*0.5), (float)(0.5 + timeInterval*0.5), 1.0f);
-		wave.GetComponent<Image>().color = new Color(255,255,255,(float)(1 - timeInterval / 2) );
+		wave.GetComponent<Image>().color = new Color(255,255,255,1 - timeInterval / 2 );
 
 		if (wave.transform.localScale.x >= 1.5 && wave.transform.localScale.y >= 1.5) {
 			timeInterval = 0;

@@ -41,7 +41,7 @@ public class PanelMatch : PanelBase {
 	private void EnterGame()
 	{
 		this.Show(false);
-		PanelBattleMain battle = UnitySingleton<UIManager>.Instance.dictPanel[8] as PanelBattleMain;
+		PanelBattleMain battle = UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PANEL_BATTLE_MAIN] as PanelBattleMain;
 		UIBaseCtrl.Instance.Open(battle);
 		battle.PlayBeginGameCountdown();
 	}
@@ -70,7 +70,7 @@ public class PanelMatch : PanelBase {
     void OnClickExitMatch()
     {
         MsgSend.SendCancelMatch();
-		PanelBase panel = UnitySingleton<UIManager>.Instance.dictPanel[6] as PanelBase;
+		PanelBase panel = UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PANEL_MAIN];
 		UIBaseCtrl.Instance.Open(panel);
 	}
 
@@ -85,7 +85,7 @@ public class PanelMatch : PanelBase {
     void OnCountdownfinished()
     {
         MsgSend.SendCancelMatch();
-        PanelBase panel = UnitySingleton<UIManager>.Instance.dictPanel[6] as PanelBase;
+        PanelBase panel = UnitySingleton<UIManager>.Instance.dictPanel[(int)PanelIndex.PANEL_MAIN];
         UIBaseCtrl.Instance.Open(panel);
     }
 

@@ -99,7 +99,7 @@ public class PanelSettlement : PanelBase
 
     /// <summary>
     /// This overload shows the opponent's cancel notice; the parameterless overload instead returns
-    /// to the battle panel.
+    /// to the main panel.
     /// </summary>
     public void OnCancelRevenge(string avenger)
     {
@@ -139,8 +139,8 @@ public class PanelSettlement : PanelBase
         UDebug.Log("on open");
         // Random.Range with ints excludes the upper bound; the keys are "1" to "n".
         int length = GameDefine.dictPlayTipConfig.Count;
-        float tempNum = Random.Range(1, length + 1);
-        string _key = Mathf.FloorToInt(tempNum).ToString();
+        int tipIndex = Random.Range(1, length + 1);
+        string _key = tipIndex.ToString();
         string _content =  GameDefine.dictPlayTipConfig[_key].tip;
         SetTips(_content);
     }
@@ -162,8 +162,8 @@ public class PanelSettlement : PanelBase
                 case E_REVENGE_RESULT.RevengeResultTargetOvertime:
                     break;
                 case E_REVENGE_RESULT.RevengeResultTargetSuccess:
-                    // Only the Start status has any effect; Yes waits for the battle, and No goes
-                    // back to the battle panel and resumes.
+                    // Only the target-success status has any effect; an agree waits for the battle,
+                    // and a reject goes back to the main panel and resumes.
                     if (result == E_PROCESS_RESULT.ProcessResultAgree)
                     {
                         OnRevengeWait(RevengeUI.WaitingType.AcceptWaiting);

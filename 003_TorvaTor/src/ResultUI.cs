@@ -136,7 +136,7 @@ public class ResultUI : MonoBehaviour {
 
     private void OnAIRevenge()
     {
-        // This fakes a reply after a random 3 to 10 seconds by going back to the battle panel,
+        // This fakes a reply after a random 3 to 10 seconds by going back to the main panel,
         // while the 20-second ask countdown is also running.
         float seconds = Random.Range(3f, 10f);
         UnitySingleton<UnityHelper>.Instance.Delay(seconds, () => 

@@ -250,8 +250,8 @@ public class ScrollContent : MonoBehaviour
             {
                 GameObject item = visibleItems[i];
                 // visibleItems[i] shows entry beginIndex + i, so the list must be in row order.
-                PlayerRankInfo bookList = infos[i + beginIndex];
-                reloadItem(item, bookList);
+                PlayerRankInfo rankInfo = infos[i + beginIndex];
+                reloadItem(item, rankInfo);
             }
         }
     }
@@ -371,8 +371,8 @@ public class ScrollContent : MonoBehaviour
         // Rows beyond the loaded data are placed but left with their old contents.
         if (index < infos.Count)
         {
-            PlayerRankInfo bookList = infos[index];
-            this.reloadItem(item, bookList);
+            PlayerRankInfo rankInfo = infos[index];
+            this.reloadItem(item, rankInfo);
         }
     }
 

@@ -18,10 +18,10 @@ namespace UnityEngine.UI {
 			
 			List<UIVertex>  stream = new List<UIVertex>();
 			vh.GetUIVertexStream(stream);
-			int num = vh.currentIndexCount;
+			int indexCount = vh.currentIndexCount;
 			// Each glyph is 6 stream vertices but 4 mesh vertices. Starting at 6 leaves glyph 0 in
 			// place, and glyph n moves right by n * _textSpacing.
-			for(int i = 6;i<num;i++)
+			for(int i = 6;i<indexCount;i++)
 			{
 				UIVertex v1 = stream[i];
 				v1.position += new Vector3(_textSpacing * (i / 6), 0);
