@@ -17,8 +17,7 @@ public class AI : Singleton<AI>
     // Get next miss round: curRound plus baseValue - 1, baseValue or baseValue + 1
     public int CalcNextMissRound(int baseValue,int curRound,int lastFiveWinRate)
     {
-        int compareValue;
-        int result;
+        int roundOffset;
 
         // percent to ratio
         float rValue = lastFiveWinRate * 0.01f;
@@ -37,22 +36,20 @@ public class AI : Singleton<AI>
 
         if (randomValue < r1)
         {
-            compareValue = baseValue - 1;
+            roundOffset = baseValue - 1;
         }
         else if (randomValue >= r1 && randomValue < r1 + r2)
         {
-            compareValue = baseValue;
+            roundOffset = baseValue;
         }
         else
         {
-            compareValue = baseValue + 1;
+            roundOffset = baseValue + 1;
         }
 
         // The result is an absolute round number, so a baseValue of 0 can yield the current round
         // or the one before it.
-        result = curRound + compareValue;
-
-        return result;
+        return curRound + roundOffset;
     }
 
 }

@@ -65,10 +65,10 @@ public class BattlefieldController : MonoBehaviour
             paddle.transform.localPosition = pLp;
 
             // Calc heror delta
-            float abs = Mathf.Abs(xTagetPaddleSmoothPos - paddle.transform.localPosition.x);
+            float delta = Mathf.Abs(xTagetPaddleSmoothPos - paddle.transform.localPosition.x);
             
             // Stop smoothing position of paddle
-            if (abs < 0.01f)
+            if (delta < 0.01f)
             {
                 beginSmoothPaddle = false;
             }
@@ -431,7 +431,7 @@ public class BattlefieldController : MonoBehaviour
     {
         Transform createTransform = MapController.Instance.avatarExpodeEffect;
 
-        Transform createEffectTrans = ((Transform)Instantiate(createTransform));
+        Transform createEffectTrans = Instantiate(createTransform);
 
         createEffectTrans.parent = transform;
         createEffectTrans.localPosition = avatar.transform.localPosition;

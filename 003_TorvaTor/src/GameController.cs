@@ -250,11 +250,11 @@ public class GameController : UnitySingleton<GameController>
         {
             CompeteGroup competeGroup = message.CompetePair;
             int attackGridCount = message.CompetePair.AttackerMap.CurGridList.Count;
-            int reaminGridCount = message.CompetePair.AttackerMap.RemainGridList.Count;
-            Grid[] selfPropArray = new Grid[attackGridCount];
-            Grid[] competitorPropArray = new Grid[attackGridCount];
-            Grid[] selfRemainPropArray = new Grid[reaminGridCount];
-            Grid[] competitorRemainPropArray = new Grid[reaminGridCount];
+            int remainGridCount = message.CompetePair.AttackerMap.RemainGridList.Count;
+            Grid[] selfGridArray = new Grid[attackGridCount];
+            Grid[] competitorGridArray = new Grid[attackGridCount];
+            Grid[] selfRemainGridArray = new Grid[remainGridCount];
+            Grid[] competitorRemainGridArray = new Grid[remainGridCount];
             PlayerBattleInfo competitor = null;
             PlayerBattleInfo self = null;
             string competitorAvatarUrl = string.Empty;
@@ -275,11 +275,11 @@ public class GameController : UnitySingleton<GameController>
                 }
 
                 competitorPlayerType = E_BATTLE_PLAYER_TYPE.BattlePlayerDefender;
-                message.CompetePair.AttackerMap.CurGridList.CopyTo(selfPropArray, 0);
-                message.CompetePair.DefenderMap.CurGridList.CopyTo(competitorPropArray, 0);
+                message.CompetePair.AttackerMap.CurGridList.CopyTo(selfGridArray, 0);
+                message.CompetePair.DefenderMap.CurGridList.CopyTo(competitorGridArray, 0);
 
-                message.CompetePair.AttackerMap.RemainGridList.CopyTo(selfRemainPropArray, 0);
-                message.CompetePair.DefenderMap.RemainGridList.CopyTo(competitorRemainPropArray,0);
+                message.CompetePair.AttackerMap.RemainGridList.CopyTo(selfRemainGridArray, 0);
+                message.CompetePair.DefenderMap.RemainGridList.CopyTo(competitorRemainGridArray,0);
                 self = message.CompetePair.Attacker;
                 competitor = message.CompetePair.Defender;
                 UDebug.Log("I'm Attacker");
@@ -298,11 +298,11 @@ public class GameController : UnitySingleton<GameController>
                 }
 
                 competitorPlayerType = E_BATTLE_PLAYER_TYPE.BattlePlayerAttacker;
-                message.CompetePair.DefenderMap.CurGridList.CopyTo(selfPropArray, 0);
-                message.CompetePair.AttackerMap.CurGridList.CopyTo(competitorPropArray, 0);
+                message.CompetePair.DefenderMap.CurGridList.CopyTo(selfGridArray, 0);
+                message.CompetePair.AttackerMap.CurGridList.CopyTo(competitorGridArray, 0);
 
-                message.CompetePair.AttackerMap.RemainGridList.CopyTo(competitorRemainPropArray, 0);
-                message.CompetePair.DefenderMap.RemainGridList.CopyTo(selfRemainPropArray, 0);
+                message.CompetePair.AttackerMap.RemainGridList.CopyTo(competitorRemainGridArray, 0);
+                message.CompetePair.DefenderMap.RemainGridList.CopyTo(selfRemainGridArray, 0);
                 self = message.CompetePair.Defender;
                 competitor = message.CompetePair.Attacker;
                 UDebug.Log("I'm Defender");
@@ -322,11 +322,11 @@ public class GameController : UnitySingleton<GameController>
                         EventMatchFinished(self, competitor);
                     }
                 }
-                MapController.Instance.InitMapsData(GameDefine.baseInfo.selfType, GameDefine.baseInfo.selfAvatar, selfPropArray, competitorPlayerType, GameDefine.baseInfo.competitorAvatar, competitorPropArray);
+                MapController.Instance.InitMapsData(GameDefine.baseInfo.selfType, GameDefine.baseInfo.selfAvatar, selfGridArray, competitorPlayerType, GameDefine.baseInfo.competitorAvatar, competitorGridArray);
             });
 
-            selfRemainGridList = new List<Grid>(selfRemainPropArray);
-            competitorRemainGridList = new List<Grid>(competitorRemainPropArray);
+            selfRemainGridList = new List<Grid>(selfRemainGridArray);
+            competitorRemainGridList = new List<Grid>(competitorRemainGridArray);
 
             PrintList("self:", selfRemainGridList);
             PrintList("competitor:", competitorRemainGridList);
@@ -366,9 +366,9 @@ public class GameController : UnitySingleton<GameController>
             {
                 // A split ball removed before this runs has no position left to read.
                 if (!hoodleControllerDict.ContainsKey(id)) return;
-                var temp = hoodleControllerDict[id].transform.position;
-                ball.Pos.X = temp.x;
-                ball.Pos.Y = temp.y;
+                var position = hoodleControllerDict[id].transform.position;
+                ball.Pos.X = position.x;
+                ball.Pos.Y = position.y;
             });
         }
 

@@ -40,7 +40,7 @@ public class GemController : MonoBehaviour
     //regroup
     private GemController destGemCtrlWhenRegroup;
     //collect
-    private BagItem collectGem;
+    private BagItem targetBagItem;
     //moveDropGem
     private float smoothTime = .2f;
     //RegroupGem
@@ -66,23 +66,23 @@ public class GemController : MonoBehaviour
         // SetGemStatus only gives contacts, not gravity.
         if (status == Status.Drop)
         {
-            var transform1 = transform;
-            var localPosition = transform1.localPosition;
+            var gemTransform = transform;
+            var localPosition = gemTransform.localPosition;
             var y = localPosition.y - 10 * Time.deltaTime;
-            transform1.localPosition = new Vector3(localPosition.x, y, localPosition.z);
+            gemTransform.localPosition = new Vector3(localPosition.x, y, localPosition.z);
         }
         else if (status == Status.Collect)
         {
             // The bag item's transform position is read as a screen point, so it is converted
             // before steering toward it.
-            var gameObjectPosition = Camera.main.ScreenToWorldPoint(collectGem.transform.position);
+            var gameObjectPosition = Camera.main.ScreenToWorldPoint(targetBagItem.transform.position);
             transform.position = Vector3.SmoothDamp(transform.position, gameObjectPosition, ref velocity, smoothTime);
             var distance = Vector3.Distance(transform.position, gameObjectPosition);
             // Within 2 world units the prop is handed to the bag slot and this tile object is
             // removed at once.
             if (distance < 2)
             {
-                collectGem.SetProp(prop);              
+                targetBagItem.SetProp(prop);              
                 DestroyImmediate(gameObject);
             }
         }
@@ -117,8 +117,8 @@ public class GemController : MonoBehaviour
         Singleton<UIBaseCtrl>.Instance.Open(panelBattle);
         panelBattle.OpenBottom();
         // A null slot means nowhere to put the prop, so the dropped tile is just removed.
-        collectGem = panelBattle.GetTargetBagCtrl();
-        if (collectGem != null)
+        targetBagItem = panelBattle.GetTargetBagCtrl();
+        if (targetBagItem != null)
         {
             UnitySingleton<MusicMgr>.Instance.Play(AudioType.GainProp);
 
@@ -344,7 +344,7 @@ public class GemController : MonoBehaviour
     /// </summary>
     private void Clone()
     {
-        var cloneGem = Instantiate(transform, transform.position, transform.rotation) as Transform;
+        var cloneGem = Instantiate(transform, transform.position, transform.rotation);
         cloneGem.parent = transform.parent;
         cloneGem.gameObject.layer = LayerMask.NameToLayer("DropGem");
         var gemCtrl = cloneGem.GetComponent<GemController>();
@@ -361,7 +361,7 @@ public class GemController : MonoBehaviour
     void PlayExplodeEffect()
     {
         var expodeObj = UnitySingleton<MapController>.Instance.expodeEffect;
-        var expodeEffect = Instantiate(expodeObj) as Transform;
+        var expodeEffect = Instantiate(expodeObj);
         expodeEffect.parent = transform.parent;
         expodeEffect.localPosition = transform.localPosition;
         expodeEffect.localScale = Vector3.one;
@@ -373,7 +373,7 @@ public class GemController : MonoBehaviour
     /// </summary>
     private void Regroup(Vector3 pos, Grid grid = null)
     {
-        var regroupGem = Instantiate(transform, pos, Quaternion.identity) as Transform;
+        var regroupGem = Instantiate(transform, pos, Quaternion.identity);
         regroupGem.parent = transform.parent;
         regroupGem.localPosition = pos;
         regroupGem.gameObject.layer = LayerMask.NameToLayer("RegroupGem");

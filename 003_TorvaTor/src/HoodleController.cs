@@ -125,8 +125,8 @@ public class HoodleController : MonoBehaviour
         // direction is zero.
         if (lastFrameRbVelocity == Vector2.zero)
         {
-            var randomDirection = (Vector2)(-transform.position.normalized);
-            rb.velocity = RuntimeGameDefine.hoodleVelocity * randomDirection;
+            var towardOrigin = (Vector2)(-transform.position.normalized);
+            rb.velocity = RuntimeGameDefine.hoodleVelocity * towardOrigin;
         }
         //时刻监控速度
         //检查速度，小鸟会出现倍速问题
@@ -284,7 +284,7 @@ public class HoodleController : MonoBehaviour
         }
         else if (collision.gameObject.layer == LayerMask.NameToLayer("Avatar"))
         {
-            var aaa = collision.gameObject.name;
+            var avatarName = collision.gameObject.name;
             UnitySingleton<MusicMgr>.Instance.Play(AudioType.HitAvatar);
             isKill = true;
             var playerCtrl = collision.transform.parent.GetComponent<BattlefieldController>();
@@ -549,15 +549,15 @@ public class HoodleController : MonoBehaviour
 
     private void Predict(Vector2 pos, Vector2 direction)
     {
-        var layerMask = LayerMask.NameToLayer("Gem");
-        var layerMask2 = LayerMask.NameToLayer("Paddle");
+        var gemLayer = LayerMask.NameToLayer("Gem");
+        var paddleLayer = LayerMask.NameToLayer("Paddle");
 
         // The ray looks along the velocity for tiles or paddles; only hits under an object named
         // Enemy within 3.5 units move the AI paddle.
-        var hitGem = Physics2D.Raycast(pos, direction, Mathf.Infinity, (1 << layerMask) | (1 << layerMask2));
-        if (hitGem.collider != null && hitGem.transform.parent.name == "Enemy")
+        var hit = Physics2D.Raycast(pos, direction, Mathf.Infinity, (1 << gemLayer) | (1 << paddleLayer));
+        if (hit.collider != null && hit.transform.parent.name == "Enemy")
         {
-            var dis = Vector2.Distance(hitGem.point,pos );
+            var dis = Vector2.Distance(hit.point,pos );
             if (dis < 3.5f)
             {
                 if (EventPaddleAIMove != null)

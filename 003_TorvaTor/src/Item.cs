@@ -82,21 +82,21 @@ public class Item : MonoBehaviour
     {
         string valueStr = value.ToString();
 
-        float gemWidth = valuePrefab.GetComponent<RectTransform>().rect.width;
-        float totalWidth = valueStr.Length * gemWidth;
-        // Digits are laid out centred on zero: each sprite is gemWidth wide, so for value 42 with
+        float digitWidth = valuePrefab.GetComponent<RectTransform>().rect.width;
+        float totalWidth = valueStr.Length * digitWidth;
+        // Digits are laid out centred on zero: each sprite is digitWidth wide, so for value 42 with
         // width 20 the total is 40 and the two digits sit at x = -10 and 10.
-        float startX = -totalWidth / 2 + gemWidth / 2;
+        float startX = -totalWidth / 2 + digitWidth / 2;
 
         for (int i = 0; i < valueStr.Length; i++)
         {
-            String num = valueStr.Substring(i, 1);
+            String digit = valueStr.Substring(i, 1);
             GameObject go = Instantiate<GameObject>(valuePrefab);
             // Each character indexes countSprites by its digit, so the list needs at least ten
             // entries, 0 to 9; a negative value yields "-", which int.Parse rejects.
-            go.GetComponent<Image>().sprite = countSprites[int.Parse(num)];
+            go.GetComponent<Image>().sprite = countSprites[int.Parse(digit)];
             go.GetComponent<Transform>().SetParent(levelBack.GetComponent<Transform>(), false);
-            go.transform.localPosition = new Vector2(startX + gemWidth * i, 0);
+            go.transform.localPosition = new Vector2(startX + digitWidth * i, 0);
             // Every digit object is kept here so destoryAllValues can remove them before the next
             // value is drawn.
             levelValues.Add(go);

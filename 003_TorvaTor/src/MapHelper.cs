@@ -247,15 +247,15 @@ public class MapHelper
     {
         Dictionary<int, int> destCols = new Dictionary<int, int>();
 
-        foreach (Grid filledInGrid in comboBlockList)
+        foreach (Grid comboGrid in comboBlockList)
         {
-            if (destCols.ContainsKey(filledInGrid.Pos.Col))
+            if (destCols.ContainsKey(comboGrid.Pos.Col))
             {
-                destCols[filledInGrid.Pos.Col] ++;
+                destCols[comboGrid.Pos.Col] ++;
             }
             else
             {
-                destCols.Add(filledInGrid.Pos.Col, 1);
+                destCols.Add(comboGrid.Pos.Col, 1);
             }
         }
 

@@ -175,10 +175,7 @@ public class MusicMgr : UnitySingleton<MusicMgr>
     {
         string path = string.Format("{0}/{1}", GameDefine.Url.audioUrl, name);
 
-        AudioClip ac = null;
-        ac = Resources.Load<AudioClip>(path);
-
-        return ac;
+        return Resources.Load<AudioClip>(path);
     }
 
     void Play(AudioSource source, AudioType at, bool loop = false)

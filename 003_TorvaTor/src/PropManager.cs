@@ -41,14 +41,14 @@ public class PropManager : Singleton<PropManager>
     public bool CheckPropExclusion(Prop prop)
     {
         //默认互斥
-        bool exclusion = true;
+        bool canUse = true;
         // The return value is true when the prop may be used; false means an equal effect is
         // already running.
         switch (prop.Type)
         {
             //加速不存在互斥
             case E_PROP_TYPE.PropTypeSpeedup:
-                exclusion = true;
+                canUse = true;
                 break;
             //变宽互斥
             case E_PROP_TYPE.PropTypeWiden:
@@ -56,7 +56,7 @@ public class PropManager : Singleton<PropManager>
                 // active widen.
                 if (HasProp(RuntimeGameDefine.usingPropList, E_PROP_TYPE.PropTypeWiden))
                 {
-                    exclusion = false;
+                    canUse = false;
                 }
                 break;
             //分裂互斥
@@ -65,12 +65,12 @@ public class PropManager : Singleton<PropManager>
                 // share the balls.
                 if (HasProp(RuntimeGameDefine.usingPropList, E_PROP_TYPE.PropTypeTriple) || HasProp(RuntimeGameDefine.competitorUsingPropList,E_PROP_TYPE.PropTypeTriple))
                 {
-                    exclusion = false;
+                    canUse = false;
                 }
                 break;
 
         }
-        return exclusion;
+        return canUse;
     }
     /// <summary>
     /// 使用道具入口
